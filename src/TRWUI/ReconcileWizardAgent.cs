@@ -1,0 +1,48 @@
+using System;
+
+namespace Intuit.FenriVex.Features.TaxReconcileWizard
+{
+    public sealed class ReconcileWizardAgent
+    {
+        private static ReconcileWizardAgent m_instance = new ReconcileWizardAgent();
+
+        private ReconcileWizardController m_controller = new ReconcileWizardController();
+
+        private ReconcileWizardAgent() { }
+
+        public IntPtr LaunchUI(string strMetaData)
+        {
+            IntPtr pHwnd = IntPtr.Zero;
+
+            // Display QBDesktop Reconilation UI
+            pHwnd = m_controller.LaunchReconcileWizard(strMetaData);
+
+            return pHwnd;
+        }
+
+        public void SaveAndClose()
+        {
+            m_controller.SaveAndClose();
+        }
+
+        public void Save()
+        {
+            m_controller.Save();
+        }
+
+        public IntPtr LaunchSuccessUI(string strMetaData)
+        {
+            IntPtr pHwnd = IntPtr.Zero;
+
+            // Display QBDesktop Reconilation UI
+            pHwnd = m_controller.LaunchReconcileSuccessForm(strMetaData);
+
+            return pHwnd;
+        }
+
+        public static ReconcileWizardAgent GetInstance()
+        {
+            return m_instance;
+        }
+    }
+}

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Intuit.FenriVex.Features.TaxReconcileWizard.res;
 using Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes;
 using Intuit.FenriVex.UI.CustomControls;
+using Label = System.Windows.Forms.Label;
 using Intuit.FenriVex.UI.InterOpUtils;
 
 namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls

@@ -1975,7 +1975,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
         /// </summary>
         /// <param name="accountComboBox">combo box that should get the new value</param>
         /// <param name="accountType">account type. 1 for income , 2 for expense, 3 for bank</param>
-        private void AddNewAccountSelected(ComboBox accountComboBox, int accountType)
+        private void AddNewAccountSelected(System.Windows.Forms.ComboBox accountComboBox, int accountType)
         {
             if (accountType == 1)
             {

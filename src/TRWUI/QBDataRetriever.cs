@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Runtime.InteropServices;
+using Intuit.FenriVex.Features.TaxReconcileWizard.Controller;
 
 namespace Intuit.FenriVex.Features.TaxReconcileWizard
 {

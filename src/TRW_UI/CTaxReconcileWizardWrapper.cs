@@ -22,6 +22,46 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard {
 		ReconcileReview_ReconcileAmounts					= 4
 	}
 
+	// Names the panes use for the ids above.
+	internal enum eLocalData {
+		CompanyFile_Accounts					= (int)ReconcileWizardDataConstants.ReconcileTaxAgencySelection_AccountsList,
+		CompanyFile_IncomeAccounts				= 1,	// account types of CreateNewAccount
+		CompanyFile_ExpenseAccounts				= 2,
+		CompanyFile_TaxablePayables				= (int)ReconcileWizardDataConstants.ReconcileTaxAgencySelection_AgencyDetails
+	}
+
+	internal static class DataReaders {
+		public const int readAccountsList = (int)ReconcileWizardDataConstants.ReconcileTaxAgencySelection_AccountsList;
+	}
+
+	internal static class ReconcileWizardDataSourceTypes {
+		public const int ReconcileReview = (int)ReconcileWizardDataConstants.ReconcileReview_ReconcileAmounts;
+		public const int ReconcileData = 2;	// print command, as ReconcileConfirm sends it
+		public const int Print = 0;
+	}
+
+	internal static class ReconcileWizardEnums {
+		internal enum WizardPages {
+			ReconcileTaxAgencySelection	= (int)ReconcileWizardStepIds.ReconcileTaxAgencySelection,
+			FileSalesTax				= (int)ReconcileWizardStepIds.ReconcileSuccess_FileSalesTax,
+			PayMultipleBills			= (int)ReconcileWizardStepIds.ReconcileSuccess_PayBills
+		}
+	}
+
+	internal enum WizardControlCommands {
+		NavigateTo = 1
+	}
+
+	// The reconcile option chosen on the tax agency selection pane (ReconcileTypeSelected).
+	internal enum ReconcileOptions {
+		AdjustIncome			= 1,
+		AdjustExpense			= 2,
+		AdjustOnReturnAmount	= 3,
+		AdjustOnReturnFull		= 4,
+		EnterPreviousReturns	= 5,
+		ApologyLetter			= 6
+	}
+
 	public struct TaxAgencyDetails {
 		public int			taxAgencyId ;
 		public string		taxAgencyName ;

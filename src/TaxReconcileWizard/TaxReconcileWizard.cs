@@ -202,6 +202,9 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard
 				// Invoke the data load sequence post navigation.
 				currentStep = CurrentStep as TRWStepPanel;
 				currentStep.LoadData();
+
+				// Display the progress bar.
+				DisplayProgressInfoPanel(currentStep.StepId != 0);
 			}
 
 			ShowHelp("update");
@@ -294,6 +297,11 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard
 		#endregion
 
 		#region Public properties
+
+		public static class ReconcileStep
+		{
+			public const int REVIEW_ADJUSTMENT = (int)ReconcileWizardStepIds.ReconcileAdjust;
+		}
 
 		public enum WizardFlows
 		{

@@ -8,6 +8,13 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard
 {
 	class ReconcileWizardController
 	{
+		// GetData ids that the Identify pane asks for.
+		internal static class DataType
+		{
+			public const int e_SalesTaxReturnList = (int)ReconcileWizardDataConstants.ReconcileIdentify_SalesTaxLineItemList;
+			public const int e_GetSalesTaxReturnsListReturn = (int)ReconcileWizardDataConstants.ReconcileIdentify_ReconcilePeriodList;
+		}
+
 		#region Public methods
 
 		/// <summary>

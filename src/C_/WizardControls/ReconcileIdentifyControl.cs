@@ -11,6 +11,7 @@ using System.Xml.Schema;
 using System.Xml;
 
 using Intuit.FenriVex.UI.CustomControls;
+using Label = System.Windows.Forms.Label;
 
 using Intuit.FenriVex.Features.TaxReconcileWizard.res;
 

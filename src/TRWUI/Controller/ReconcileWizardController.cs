@@ -1,6 +1,5 @@
 using System;
 using Intuit.FenriVex.UI.InterOpUtils;
-using Intuit.FenriVex.Features.TaxReconcileWizard.Data;
 using System.Runtime.InteropServices;
 
 namespace Intuit.FenriVex.Features.TaxReconcileWizard.Controller

@@ -8,6 +8,12 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
 {
     public partial class TaxOwingDisplayControl : UserControl 
     {
+        // Agency type codes the display is given (0 = a tax agency of no particular province).
+        public static class TaxAgencyType
+        {
+            public const int Tax = 0;
+        }
+
         #region Member Variables
         private Pen m_DisplayPen = new Pen(new SolidBrush(Color.Gray), 1.0f);
         private int m_AgencyType;       

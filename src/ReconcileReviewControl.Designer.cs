@@ -231,8 +231,8 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
             resources.ApplyResources(this.dateRange2_TableLayoutPanel, "dateRange2_TableLayoutPanel");
             this.dateRange2_TableLayoutPanel.BackColor = System.Drawing.Color.White;
             this.dateRange2_TableLayoutPanel.Controls.Add(this.m_PaperReturn2Label4, 0, 5);
-            this.dateRange2_TableLayoutPanel.Controls.Add(this.m_FenriVex2Label4, 0, 5);
-            this.dateRange2_TableLayoutPanel.Controls.Add(this.m_DiffAdj2Label4, 0, 5);
+            this.dateRange2_TableLayoutPanel.Controls.Add(this.m_FenriVex2Label4, 1, 5);
+            this.dateRange2_TableLayoutPanel.Controls.Add(this.m_DiffAdj2Label4, 2, 5);
             this.dateRange2_TableLayoutPanel.Controls.Add(this.m_Daterange2Label, 0, 0);
             this.dateRange2_TableLayoutPanel.Controls.Add(this.m_DiffAdj2Label, 2, 1);
             this.dateRange2_TableLayoutPanel.Controls.Add(this.m_FenriVex2Label, 1, 1);
@@ -353,8 +353,8 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
             resources.ApplyResources(this.dateRange3_TableLayoutPanel, "dateRange3_TableLayoutPanel");
             this.dateRange3_TableLayoutPanel.BackColor = System.Drawing.Color.White;
             this.dateRange3_TableLayoutPanel.Controls.Add(this.m_PaperReturn3Label4, 0, 5);
-            this.dateRange3_TableLayoutPanel.Controls.Add(this.m_FenriVex3Label4, 0, 5);
-            this.dateRange3_TableLayoutPanel.Controls.Add(this.m_DiffAdj3Label4, 0, 5);
+            this.dateRange3_TableLayoutPanel.Controls.Add(this.m_FenriVex3Label4, 1, 5);
+            this.dateRange3_TableLayoutPanel.Controls.Add(this.m_DiffAdj3Label4, 2, 5);
             this.dateRange3_TableLayoutPanel.Controls.Add(this.m_DateRange3Label, 0, 0);
             this.dateRange3_TableLayoutPanel.Controls.Add(this.m_PaperReturn3Label, 0, 1);
             this.dateRange3_TableLayoutPanel.Controls.Add(this.m_PaperReturn3Label1, 0, 2);

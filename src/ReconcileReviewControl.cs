@@ -516,7 +516,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                         break;
                 }
 
-                Control control = currentTableLayoutPanel.GetControlFromPosition(i, 0);
+                Control control = currentTableLayoutPanel.GetControlFromPosition(0, 0);
                 if (control is Label)
                 {
                     Label dateRangeLabel = control as Label;

@@ -65,6 +65,8 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard
 			// 
 			// TaxReconcileSuccessForm
 			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.FromArgb(229, 240, 243);
 			this.ClientSize = new System.Drawing.Size(655, 405);
 			this.Controls.Add(this.m_ReconcileSuccess);

@@ -448,7 +448,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                                     }
                             }
                         }
-                        if (i < 2)
+                        if (i < 3)
                         {
                             System.Xml.XmlElement elemDuration = xmlDoc.CreateElement(string.Empty, "Duration", string.Empty);
                             System.Xml.XmlText elemDurationText = xmlDoc.CreateTextNode(control1.Text);

@@ -223,19 +223,19 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                     }
                 }
                 //Then build the XML
-                if (GJEList[0].creditAccount == "CREDIT_ACCOUNT")
+                if (GJEList[0].creditAccount == "CREDIT_ACCOUNT" || GJEList[0].creditAccount == "DEBIT_ACCOUNT")
                 {
                     GJEList[0].creditAccount = m_ActionComboBoxRow1.SelectedItem.ToString();
                 }
-                if (GJEList[0].debitAccount == "DEBIT_ACCOUNT")
+                if (GJEList[0].debitAccount == "DEBIT_ACCOUNT" || GJEList[0].debitAccount == "CREDIT_ACCOUNT")
                 {
                     GJEList[0].debitAccount = m_ActionComboBoxRow1.SelectedItem.ToString();
                 }
-                if (GJEList[1].creditAccount == "CREDIT_ACCOUNT")
+                if (GJEList[1].creditAccount == "CREDIT_ACCOUNT" || GJEList[1].creditAccount == "DEBIT_ACCOUNT")
                 {
                     GJEList[1].creditAccount = m_ActionComboBoxRow2.SelectedItem.ToString();
                 }
-                if (GJEList[1].debitAccount == "DEBIT_ACCOUNT")
+                if (GJEList[1].debitAccount == "DEBIT_ACCOUNT" || GJEList[1].debitAccount == "CREDIT_ACCOUNT")
                 {
                     GJEList[1].debitAccount = m_ActionComboBoxRow2.SelectedItem.ToString();
                 }
@@ -1278,7 +1278,8 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
         {
             m_DisplayedRowsCount = SetDisplayRows() + 1;
 
-            System.Windows.Forms.Label lblActionLabel1 = null, lblTextBoxActionBox2 = null, lblAmountLabel = null;
+            System.Windows.Forms.Label lblActionLabel1 = null, lblAmountLabel = null;
+            Control lblTextBoxActionBox2 = null;
 
             if (m_DisplayedRowsCount > 2)
             {
@@ -1305,6 +1306,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                 m_ActionPanelRow1.Visible = true;
                 m_ActionComboBoxRow1.Visible = false;
                 lblActionLabel1 = m_Actionlabel1Row1;
+                lblTextBoxActionBox2 = m_ActionTextBox2Row1;
                 lblAmountLabel = m_AmountlabelRow1;
             }
 

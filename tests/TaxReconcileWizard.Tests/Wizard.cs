@@ -16,7 +16,7 @@ namespace TaxReconcileWizard.Tests
     // ReconcileWizardAgent opens the wizard, and the test works its panes through their controls.
     public sealed class Wizard : IDisposable
     {
-        public readonly Host Host;
+        public Host Host;
         public Form Form;
         readonly string m_Folder;
 
@@ -29,6 +29,14 @@ namespace TaxReconcileWizard.Tests
             string path = Path.Combine(m_Folder, "company.xml");
             company.Save(path);
             Host = Host.Start(path);
+            Host.LogWriter = TextWriter.Null;
+            Launch();
+        }
+
+        // A new host session on the same company file and its saved state, then the wizard again.
+        public void Relaunch()
+        {
+            Host = Host.Start(Host.CompanyPath);
             Host.LogWriter = TextWriter.Null;
             Launch();
         }
@@ -76,7 +84,8 @@ namespace TaxReconcileWizard.Tests
             Application.DoEvents();
         }
 
-        public Button NavButton(string name) => Find<Button>(name);
+        // In the navigation bar: Identify and Review have period-paging buttons of the same names.
+        public Button NavButton(string name) => Find<Button>(name, ((Intuit.FenriVex.UI.CustomControls.Wizard.Wizard)Form).NavigationPanel);
 
         public void Click(string navButton)
         {
@@ -88,6 +97,24 @@ namespace TaxReconcileWizard.Tests
 
         public void Next() => Click("m_NextButton");
         public void Back() => Click("m_BackButton");
+
+        // Types into a box as the keyboard does after tabbing into it: its text is selected, each key goes through
+        // the box's KeyPress handlers and, unless refused, replaces the selection; then the box is left.
+        public static void Type(TextBox box, string keys)
+        {
+            box.SelectAll();
+            foreach (char key in keys)
+            {
+                KeyPressEventArgs e = new KeyPressEventArgs(key);
+                Call(box, "OnKeyPress", e);
+                if (!e.Handled)
+                {
+                    box.SelectedText = key.ToString();
+                }
+            }
+            Call(box, "OnLeave", EventArgs.Empty);
+            Application.DoEvents();
+        }
 
         // Calls a private member of the current pane or of a control, as its event handler would be called.
         public static object Call(object target, string method, params object[] args)

@@ -563,6 +563,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
             m_bFormatCurrentText = false;
 
             TextBox textControl = (TextBox)sender;
+            String textKept = textControl.Text.Remove(textControl.SelectionStart, textControl.SelectionLength); // the key replaces the selection
             String keyChar = e.KeyChar.ToString();
             if (Char.IsDigit(e.KeyChar)) // Digit
             {
@@ -570,7 +571,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
             }
             else if (keyChar.Equals(GetDecimalSeparator()))
             {
-                if (textControl.Text.IndexOf(GetDecimalSeparator()) >= 0) // Don't allow more than one period
+                if (textKept.IndexOf(GetDecimalSeparator()) >= 0) // Don't allow more than one period
                 {
                     e.Handled = true;                    
                 }
@@ -591,11 +592,11 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
 
                 if (AllowNegativeNumber == true && keyChar.Equals(GetNegativeSign()))
                 {
-                    if (textControl.Text.IndexOf(GetNegativeSign()) >= 0) // Don't allow more than one dash
+                    if (textKept.IndexOf(GetNegativeSign()) >= 0) // Don't allow more than one dash
                     {
                         e.Handled = true;
                     }
-                    if (textControl.Text.Trim().Length >= 1) // negative sign only valid at beginning
+                    if (textKept.Trim().Length >= 1) // negative sign only valid at beginning
                     {
                         m_bFormatCurrentText = true;
                     }

@@ -2122,8 +2122,8 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
             this.outerTableLayoutPanel.Controls.Add(this.m_tableHeaderLabel1, 0, 0);
             this.outerTableLayoutPanel.Controls.Add(this.m_tableHeaderLabel3, 2, 0);
             this.outerTableLayoutPanel.Controls.Add(this.m_tableHeaderLabel2, 1, 0);
-            this.outerTableLayoutPanel.Controls.Add(this.amountTableLayoutPanel, 0, 1);
-            this.outerTableLayoutPanel.Controls.Add(this.adjustmentPeriodTableLayoutPanel, 0, 1);
+            this.outerTableLayoutPanel.Controls.Add(this.amountTableLayoutPanel, 2, 1);
+            this.outerTableLayoutPanel.Controls.Add(this.adjustmentPeriodTableLayoutPanel, 1, 1);
             this.outerTableLayoutPanel.Controls.Add(this.RecocileActionTableLayoutPanel, 0, 1);
             this.outerTableLayoutPanel.Name = "outerTableLayoutPanel";
             this.outerTableLayoutPanel.CellPaint += new System.Windows.Forms.TableLayoutCellPaintEventHandler(this.outerTableLayoutPanel_CellPaint);

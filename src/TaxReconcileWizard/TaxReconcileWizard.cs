@@ -201,10 +201,9 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard
             
 				// Invoke the data load sequence post navigation.
 				currentStep = CurrentStep as TRWStepPanel;
-				currentStep.LoadData();
-
 				// Display the progress bar.
 				DisplayProgressInfoPanel(currentStep.StepId != 0);
+				currentStep.LoadData();
 			}
 
 			ShowHelp("update");

@@ -52,32 +52,43 @@ namespace TaxReconcileWizard.Tests
             }
         }
 
-        // The BC agency (12) as another form type: its four filed returns, X = the PST filed for the quarter.
-        static void FiledAs(XDocument company, string type, string lines)
+        // The BC agency (12), as another form type when given: its four filed returns, X = the net PST filed (and paid) for
+        // the quarter, Z = X + 10.00. Its books also hold 10.00 of tax on purchases in Q2, which its amount (-50.00) includes.
+        static void Agency12(XDocument company, string type, string lines)
         {
+            company.Root.Elements("BookTax").First(b => (string)b.Attribute("agency") == "12" && (string)b.Attribute("start") == "2023-04-01").SetAttributeValue("purchTax", "10.00");
+            if (type == null)
+            {
+                return;
+            }
             company.Root.Element("TaxAgencies").Elements().First(a => (string)a.Attribute("id") == "12").SetAttributeValue("type", type);
-            string[] filed = { "1400.00", "1720.00", "1260.00", "2100.00" };
+            decimal[] filed = { 1400m, 1720m, 1260m, 2100m };
             XElement[] returns = company.Root.Element("FiledReturns").Elements().Where(r => (string)r.Attribute("agency") == "12").ToArray();
             for (int i = 0; i < 4; i++)
             {
-                returns[i].Value = lines.Replace("X", filed[i]);
+                returns[i].Value = lines.Replace("X", filed[i].ToString()).Replace("Z", (filed[i] + 10m).ToString());
             }
         }
 
-        // Each form shape totals its own review lines; the -40.00 over-reported in Q2 explains the -40.00, so Next goes to Confirm.
+        // Each form shape totals its own review lines (tax collected, tax on purchases, balance as it has them); the
+        // differences explain the -50.00, so Next goes to Confirm.
         [Theory]
-        [InlineData(null, null, "-92000.00|-40.00|", false)]                                           // BC: A, K
-        [InlineData("4", "X 0 0 0 0 X", "-40.00||", false)]                                             // MB: 5
-        [InlineData("6", "X 0 X 0 0 0 X 0 0 0 X", "-40.00|0.00|-40.00", false)]                         // QC: 205, 208/212, 213
+        [InlineData(null, null, "-92000.00|-50.00|", false)]                                           // BC: A, K
+        [InlineData("4", "X 0 0 0 0 X", "-50.00||", false)]                                             // MB: 5
+        [InlineData("6", "Z 0 Z 10 0 10 X 0 0 0 X", "-80.00|-30.00|-50.00", true)]                      // QC: 205, 208/212, 213
         public void TotalsFollowTheReturnForm(string type, string lines, string totals, bool secondList)
         {
-            using (var w = new Wizard(c => { if (type != null) FiledAs(c, type, lines); }))
+            using (var w = new Wizard(c => Agency12(c, type, lines)))
             {
                 ToAdjust(w, 2);
 
                 Assert.Equal(totals.Split('|'), Totals(w).Take(3).ToArray());
                 Assert.Equal(secondList, w.Find<ComboBox>("m_Adjustment2List").Visible);
                 w.Find<ComboBox>("m_Adjustment1List").SelectedIndex = 1;
+                if (secondList)
+                {
+                    w.Find<ComboBox>("m_Adjustment2List").SelectedIndex = 1;
+                }
                 w.Next();
 
                 Assert.Equal("ReconcileConfirm", w.StepType);
@@ -85,6 +96,7 @@ namespace TaxReconcileWizard.Tests
             }
         }
 
+        // Back on Identify, returns that explain the whole balance take the additional balance pane out again.
         [Fact]
         public void AmountsThatExplainTheBalanceRemoveTheAdditionalBalancePane()
         {
@@ -98,11 +110,8 @@ namespace TaxReconcileWizard.Tests
                 w.Back();
                 w.Back();
                 w.Back();
-                // Q4 line 103: 1375.00 filed, so the GST collected differs by the whole 125.00 (typed, then tabbed out).
-                TextBox q4 = w.Find<TextBox>("Line1Period3Text");
-                q4.Focus();
-                q4.Text = "1375.00";
-                w.Find<TextBox>("Line2Period3Text").Focus();
+                // Q4 line 103: 1375.00 filed, so the GST collected differs by the whole 125.00.
+                Wizard.Type(w.Find<TextBox>("Line1Period3Text"), "1375");
                 w.Next();
                 w.Next();
                 Assert.Equal("125.00", Totals(w)[3]);
@@ -158,7 +167,7 @@ namespace TaxReconcileWizard.Tests
                 w.Click("m_SaveCloseButton");
                 Assert.Contains(saved, w.State(4, 11));
 
-                w.Launch();
+                w.Relaunch();
                 w.Next();
                 w.Next();
                 w.Next();

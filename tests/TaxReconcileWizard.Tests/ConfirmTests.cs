@@ -67,6 +67,9 @@ namespace TaxReconcileWizard.Tests
                 w.Next();
 
                 Assert.Equal("ReconcileConfirm", w.StepType);
+                // The amounts stand under the "Amount" header.
+                TableLayoutPanel table = w.Find<TableLayoutPanel>("outerTableLayoutPanel");
+                Assert.Equal(table.GetColumn(w.Find<Label>("m_tableHeaderLabel3")), table.GetColumn(w.Find<TableLayoutPanel>("amountTableLayoutPanel")));
                 Assert.Equal("100.00", w.Find<Label>("m_AmountlabelRow1").Text);
                 Assert.Equal("25.00", w.Find<Label>("m_AmountlabelRow2").Text);
                 Assert.Contains("Miscellaneous Expense", w.Find<Label>("m_Actionlabel2Row2").Text);
@@ -208,6 +211,7 @@ namespace TaxReconcileWizard.Tests
                 }
 
                 Assert.Equal("ReconcileTaxAgencySelection", w.StepType);
+                Assert.False(w.Find<Control>("m_ProgressInfoPanel").Visible);
                 Assert.Contains("[ERROR] FenriVex could not find the sales tax liability account", errors.ToString());
                 Assert.Null(w.State(5, -3));
             }

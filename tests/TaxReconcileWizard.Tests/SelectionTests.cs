@@ -14,12 +14,14 @@ namespace TaxReconcileWizard.Tests
             using (var w = new Wizard())
             {
                 Assert.Equal("ReconcileTaxAgencySelection", w.StepType);
+                Assert.False(w.Find<Control>("m_ProgressInfoPanel").Visible);
                 Assert.False(w.NavButton("m_NextButton").Enabled);
 
                 w.Choose(1, "m_ReconcileOptionRadBtn1");
                 w.Next();
 
                 Assert.Equal("ReconcileIdentify", w.StepType);
+                Assert.True(w.Find<Control>("m_ProgressInfoPanel").Visible);
                 Assert.Equal(new[] { "ReconcileTaxAgencySelection", "ReconcileIdentify", "ReconcileReview", "ReconcileAdjust", "ReconcileConfirm" }, w.Steps());
                 Assert.Contains("<TaxAgencyID>11</TaxAgencyID><TaxAgencySelected>1</TaxAgencySelected><TaxAgencySelectedAmount>125.00</TaxAgencySelectedAmount>", w.State(0, -100));
                 Assert.Contains("<ReconcileTypeSelected>5</ReconcileTypeSelected>", w.State(0, 11));

@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Security;
@@ -422,12 +421,6 @@ namespace FenriVex.HostStandIn
             Log("SetDoBackup({0})", backup);
         }
 
-        public int CreateGJEntry(object gjeData)
-        {
-            Log("CreateGJEntry: ignored (the journal entries come through state (5,-3))");
-            return 1;
-        }
-
         // ---------------------------------------------------------------------------------------------------------
         // Journal entries (contract §10)
 
@@ -707,7 +700,7 @@ namespace FenriVex.HostStandIn
                 { "GetState", "m_pFuncGetState" }, { "SetState", "m_pFuncSetState" },
                 { "ExecuteCommand", "m_pFuncExecCmd" }, { "SetDoBackup", "m_pFuncSetDoBackupCmd" },
                 { "CloseReconcileForm", "m_pFuncCloseWizard" }, { "HideSuccessFormWindow", "m_pFuncHideSuccessForm" },
-                { "CloseReconcileSuccessForm", "m_pFuncCloseSuccessForm" }, { "CreateGJEntry", "m_pFuncCreateGJEntry" },
+                { "CloseReconcileSuccessForm", "m_pFuncCloseSuccessForm" },
                 { "LaunchReconcileWizard", "m_pFuncLaunchWizard" }, { "GetTOSAccountName", "m_pFuncGetTOSAccountName" },
                 { "GetTOPAccountName", "m_pFuncGetTOPAccountName" }, { "GetDefaultInstallFolder", "m_pFuncGetDefaultInstallFolder" },
                 { "CreateNewAccount", "m_pFuncCreateNewAccount" },
@@ -731,7 +724,7 @@ namespace FenriVex.HostStandIn
                     try
                     {
                         if (field == null) throw new MissingFieldException(ProxyType, Bindings[i, 1]);
-                        Register(name, name == "CreateGJEntry" ? ByRefForwarder(field.FieldType, method) : Delegate.CreateDelegate(field.FieldType, method));
+                        Register(name, Delegate.CreateDelegate(field.FieldType, method));
                     }
                     catch (Exception e)
                     {
@@ -749,13 +742,6 @@ namespace FenriVex.HostStandIn
                 Registered.Add(d);
                 if (RegisterProc(name, Marshal.GetFunctionPointerForDelegate(d)) == 0)
                     throw new InvalidOperationException("libTRW.so: RegisterProc(" + name + ") failed");
-            }
-
-            /// <summary>A delegate of the wizard's type with one by-ref struct parameter (CreateGJEntry), boxing it.</summary>
-            static Delegate ByRefForwarder(Type delegateType, MethodInfo target)
-            {
-                ParameterExpression p = Expression.Parameter(delegateType.GetMethod("Invoke").GetParameters()[0].ParameterType, "data");
-                return Expression.Lambda(delegateType, Expression.Call(target, Expression.Convert(p, typeof(object))), p).Compile();
             }
 
             static int ReadNative(int a, int sm, int sd, int sy, int em, int ed, int ey, int line, IntPtr pAmount)
@@ -779,7 +765,6 @@ namespace FenriVex.HostStandIn
             static void CloseReconcileForm() => Current.CloseReconcileForm();
             static void HideSuccessFormWindow() => Current.HideSuccessFormWindow();
             static void CloseReconcileSuccessForm() => Current.CloseReconcileSuccessForm();
-            static int CreateGJEntry(object data) => Current.CreateGJEntry(data);
             static void LaunchReconcileWizard() => Current.LaunchReconcileWizard();
             static int GetTOSAccountName(int agency, string[] o) { o[0] = Current.GetTOSAccountName(agency); return o[0] == null ? 0 : 1; }
             static int GetTOPAccountName(int agency, string[] o) { o[0] = Current.GetTOPAccountName(agency); return o[0] == null ? 0 : 1; }

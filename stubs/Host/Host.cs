@@ -124,7 +124,8 @@ namespace FenriVex.HostStandIn
 
         /// <summary>The agency Amount (contract §3.3, §15.1): Σ(book sales tax − book purchase tax) over the filed periods
         /// + Σ other postings to its tax liability accounts (LiabilityPosting, and the lines of posted journal entries of
-        /// this agency on its TOS/TOP account: credit +, debit −) − Σ payments for the filed periods.</summary>
+        /// this agency on its TOS/TOP account without a sales tax item: credit +, debit −) − Σ payments for the filed
+        /// periods. A line with a sales tax item adjusts the next return (§10.3), not the filed periods' balance.</summary>
         public decimal AgencyAmount(int agencyId)
         {
             XElement agency = Agency(agencyId);
@@ -136,10 +137,11 @@ namespace FenriVex.HostStandIn
             decimal postings = Root.Elements("LiabilityPosting").Where(p => Attr(p, "agency") == id).Sum(p => Num(p, "amount"));
             var liability = new HashSet<string> { Attr(agency, "tosAccount"), Attr(agency, "topAccount") };
             liability.Remove("");
+            bool CountsInBalance(XElement line) => liability.Contains(Attr(line, "account")) && Attr(line, "taxItem").Length == 0;
             foreach (XElement je in Root.Elements("PostedJournalEntries").Elements("JournalEntry").Where(j => Attr(j, "agency") == id))
             {
-                if (liability.Contains(Attr(je.Element("Credit"), "account"))) postings += Num(je, "amount");
-                if (liability.Contains(Attr(je.Element("Debit"), "account"))) postings -= Num(je, "amount");
+                if (CountsInBalance(je.Element("Credit"))) postings += Num(je, "amount");
+                if (CountsInBalance(je.Element("Debit"))) postings -= Num(je, "amount");
             }
             decimal payments = Root.Elements("Payment").Where(p => Attr(p, "agency") == id && Date(Attr(p, "periodEnd")) <= last)
                 .Sum(p => Num(p, "amount"));

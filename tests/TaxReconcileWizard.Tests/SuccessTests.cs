@@ -98,6 +98,24 @@ namespace TaxReconcileWizard.Tests
             }
         }
 
+        // Adjusting the next return settles the agency's balance (the posted line carries a tax item): the wizard reopens on the other agency.
+        [Fact]
+        public void ReconcilingTheOtherAgencyAfterAdjustingTheNextReturnOpensItsWizard()
+        {
+            using (var w = new Wizard())
+            {
+                w.Choose(1, "m_ReconcileOptionRadBtn3");
+                w.Check("m_Inner1RadBtn2");
+                w.Next();
+                w.Next();
+                w.Find<Button>("m_RepeatButton", w.Host.SuccessForm).PerformClick();
+                Application.DoEvents();
+
+                Assert.True(w.Find<RadioButton>("m_HowToReconcileRadBtn2", w.Host.WizardForm).Checked);
+                Assert.False(w.Find<RadioButton>("m_HowToReconcileRadBtn1", w.Host.WizardForm).Enabled);
+            }
+        }
+
         // Without the finished agency's state (5,-2), the form still opens, and asks the host to clear nothing.
         [Fact]
         public void WithoutTheFinishedAgencyTheFormStillOpens()

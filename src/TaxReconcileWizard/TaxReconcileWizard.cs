@@ -201,8 +201,6 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard
             
 				// Invoke the data load sequence post navigation.
 				currentStep = CurrentStep as TRWStepPanel;
-				// Display the progress bar.
-				DisplayProgressInfoPanel(currentStep.StepId != 0);
 				currentStep.LoadData();
 			}
 

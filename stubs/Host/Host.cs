@@ -259,33 +259,6 @@ namespace FenriVex.HostStandIn
             return set.ToString(SaveOptions.DisableFormatting);
         }
 
-        public int WriteTaxAgencyRecords(int agencyId, int stMm, int stDd, int stYyyy, int endMm, int endDd, int endYyyy, string xml)
-        {
-            string start = Ymd(stYyyy, stMm, stDd), end = Ymd(endYyyy, endMm, endDd);
-            var values = new SortedDictionary<int, decimal>();
-            try
-            {
-                foreach (XElement l in XDocument.Parse(xml ?? "").Descendants("TaxReturnLine"))
-                {
-                    decimal? v = ParseAmount((string)l.Element("Amount"));
-                    if (int.TryParse((string)l.Element("TaxLineId"), NumberStyles.None, Inv, out int id) && id >= 1 && id <= 64 && v != null)
-                        values[id] = v.Value;
-                }
-            }
-            catch (XmlException e)
-            {
-                Log("WriteTaxAgencyRecords({0}, {1} .. {2}) rejected: {3}", agencyId, start, end, e.Message);
-                return 0;
-            }
-            if (start == null || end == null) { Log("WriteTaxAgencyRecords({0}) rejected: bad dates", agencyId); return 0; }
-            int count = values.Count == 0 ? 0 : values.Keys.Max();
-            FindReturn(agencyId, start, end, true).Value =
-                string.Join(" ", Enumerable.Range(1, count).Select(i => values.TryGetValue(i, out decimal v) ? v.ToString("0.00##", Inv) : "-"));
-            SaveCompany();
-            Log("WriteTaxAgencyRecords({0}, {1} .. {2}) stored {3} lines", agencyId, start, end, values.Count);
-            return 1;
-        }
-
         public int UpsertTaxLine(int agencyId, int stMm, int stDd, int stYyyy, int endMm, int endDd, int endYyyy, int taxLine, double amount)
         {
             string start = Ymd(stYyyy, stMm, stDd), end = Ymd(endYyyy, endMm, endDd);
@@ -302,16 +275,6 @@ namespace FenriVex.HostStandIn
             SaveCompany();
             Log("UpsertTaxLine({0}, {1} .. {2}, line {3}, {4})", agencyId, start, end, taxLine, lines[taxLine - 1]);
             return 1;
-        }
-
-        /// <summary>Read: the stored amount of one line, or null (native: 0) when none is stored.</summary>
-        public double? Read(int agencyId, int stMm, int stDd, int stYyyy, int endMm, int endDd, int endYyyy, int taxLine)
-        {
-            string start = Ymd(stYyyy, stMm, stDd), end = Ymd(endYyyy, endMm, endDd);
-            List<string> lines = Lines(FindReturn(agencyId, start, end, false));
-            decimal? v = taxLine >= 1 && taxLine <= lines.Count ? ParseAmount(lines[taxLine - 1]) : null;
-            Log("Read({0}, {1} .. {2}, line {3}) -> {4}", agencyId, start, end, taxLine, v == null ? "none" : Amt(v.Value));
-            return v == null ? (double?)null : (double)v.Value;
         }
 
         // ---------------------------------------------------------------------------------------------------------
@@ -683,8 +646,6 @@ namespace FenriVex.HostStandIn
         public delegate int ShowHelpProc(string topic, string action);
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         public delegate int UpsertTaxLineProc(int agency, int stMm, int stDd, int stYyyy, int endMm, int endDd, int endYyyy, int taxLine, double amount);
-        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate int ReadProc(int agency, int stMm, int stDd, int stYyyy, int endMm, int endDd, int endYyyy, int taxLine, IntPtr pAmount);
 
         /// <summary>Forwarders with the signatures of the wizard's delegate types, calling <see cref="Current"/>.</summary>
         public static class Exports
@@ -698,7 +659,7 @@ namespace FenriVex.HostStandIn
             public static readonly string[,] Bindings =
             {
                 { "GetData", "m_pFuncGetData" }, { "ReadTaxAgencyRecords", "m_pFuncGetTaxAgencyData" },
-                { "WriteTaxAgencyRecords", "m_pFuncPutTaxAgencyData" }, { "SetData", "m_pFuncSetData" },
+                { "SetData", "m_pFuncSetData" },
                 { "GetState", "m_pFuncGetState" }, { "SetState", "m_pFuncSetState" },
                 { "ExecuteCommand", "m_pFuncExecCmd" }, { "SetDoBackup", "m_pFuncSetDoBackupCmd" },
                 { "CloseReconcileForm", "m_pFuncCloseWizard" }, { "HideSuccessFormWindow", "m_pFuncHideSuccessForm" },
@@ -735,7 +696,6 @@ namespace FenriVex.HostStandIn
                 }
                 Register("ShowHelp", new ShowHelpProc((t, a) => Current.ShowHelp(t, a)));
                 Register("UpsertTaxLine", new UpsertTaxLineProc((a, sm, sd, sy, em, ed, ey, l, v) => Current.UpsertTaxLine(a, sm, sd, sy, em, ed, ey, l, v)));
-                Register("Read", new ReadProc(ReadNative));
                 host.Log("registered {0} entry points in libTRW.so", Registered.Count);
             }
 
@@ -746,19 +706,9 @@ namespace FenriVex.HostStandIn
                     throw new InvalidOperationException("libTRW.so: RegisterProc(" + name + ") failed");
             }
 
-            static int ReadNative(int a, int sm, int sd, int sy, int em, int ed, int ey, int line, IntPtr pAmount)
-            {
-                double? v = Current.Read(a, sm, sd, sy, em, ed, ey, line);
-                if (v == null) return 0;
-                if (pAmount != IntPtr.Zero) Marshal.Copy(new[] { v.Value }, 0, pAmount, 1);
-                return 1;
-            }
-
             static int GetData(int id, int agency, string args, string[] o) { o[0] = Current.GetData(id, agency, args); return 1; }
             static int ReadTaxAgencyRecords(int a, int sm, int sd, int sy, int em, int ed, int ey, string[] o)
             { o[0] = Current.ReadTaxAgencyRecords(a, sm, sd, sy, em, ed, ey); return 1; }
-            static int WriteTaxAgencyRecords(int a, int sm, int sd, int sy, int em, int ed, int ey, string xml)
-                => Current.WriteTaxAgencyRecords(a, sm, sd, sy, em, ed, ey, xml);
             static int SetData(int screen, int agency, string data) => Current.SetData(screen, agency, data);
             static int GetState(int screen, int agency, string[] o) { o[0] = Current.GetState(screen, agency); return 1; }
             static int SetState(int screen, int agency, string xml) => Current.SetState(screen, agency, xml);

@@ -3,9 +3,9 @@
  * The host stand-in (FenriVexHost.exe, managed) registers one function pointer per export name with RegisterProc.
  * The wizard then reaches them exactly as it reaches the real TRW.dll:
  *   - NativeMethods.LoadLibrary/GetProcAddress/FreeLibrary ("kernel32.dll", mapped here by TaxReconcileWizard.dll.config)
- *     hand out the registered pointers (GetData, GetState, SetState, ... the 17 names QBDataRetrieverProxy binds);
- *   - the plain DllImports of TRW.dll (ShowHelp, UpsertTaxLine, Read) are real exports below that forward to the
- *     pointer registered under the same name.
+ *     hand out the registered pointers (GetData, GetState, SetState, ... the names QBDataRetrieverProxy binds);
+ *   - the plain DllImports of TRW.dll that the wizard calls (ShowHelp, UpsertTaxLine) are real exports below that
+ *     forward to the pointer registered under the same name.
  * Build: gcc -shared -fPIC -o libTRW.so trw_shim.c
  */
 #include <stdlib.h>
@@ -56,7 +56,6 @@ int FreeLibrary(void *module)
 /* The wizard's DllImports of TRW.dll. */
 typedef int (*ShowHelpFn)(const char *, const char *);
 typedef int (*UpsertTaxLineFn)(int, int, int, int, int, int, int, int, double);
-typedef int (*ReadFn)(int, int, int, int, int, int, int, int, double *);
 
 int ShowHelp(const char *topic, const char *action)
 {
@@ -69,11 +68,4 @@ int UpsertTaxLine(int agency, int st_mm, int st_dd, int st_yyyy, int end_mm, int
 {
     UpsertTaxLineFn f = (UpsertTaxLineFn)GetProcAddress(NULL, "UpsertTaxLine");
     return f ? f(agency, st_mm, st_dd, st_yyyy, end_mm, end_dd, end_yyyy, taxLine, amount) : 0;
-}
-
-int Read(int agency, int st_mm, int st_dd, int st_yyyy, int end_mm, int end_dd, int end_yyyy,
-         int taxLine, double *pAmount)
-{
-    ReadFn f = (ReadFn)GetProcAddress(NULL, "Read");
-    return f ? f(agency, st_mm, st_dd, st_yyyy, end_mm, end_dd, end_yyyy, taxLine, pAmount) : 0;
 }

@@ -117,6 +117,7 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
             ShowCurrentStep();
         }
 
+        // Moving to another step shows the information panel.
         public virtual void GotoNextStep()
         {
             if (m_CurrentStep != null && m_CurrentStep.NextStep != null)
@@ -124,6 +125,7 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
                 m_CurrentStep = m_CurrentStep.NextStep;
             }
             ShowCurrentStep();
+            ShowInformationPanel();
         }
 
         public virtual void GotoPreviousStep()
@@ -134,6 +136,15 @@ namespace Intuit.FenriVex.UI.CustomControls.Wizard
                 m_CurrentStep = m_Steps[index - 1];
             }
             ShowCurrentStep();
+            ShowInformationPanel();
+        }
+
+        private void ShowInformationPanel()
+        {
+            if (m_InformationPanel != null)
+            {
+                m_InformationPanel.Visible = true;
+            }
         }
 
         // Save & Close button. The panes ask the host to close the window themselves.

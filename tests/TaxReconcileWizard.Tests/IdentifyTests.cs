@@ -19,9 +19,10 @@ namespace TaxReconcileWizard.Tests
                 Wizard.Type(Box(w, 1, 1), "1500");      // 103, Oct - Dec 23
                 w.Next();
 
-                Assert.Equal((double?)1100, w.Host.Read(11, 7, 1, 2022, 9, 30, 2022, 2));
-                Assert.Equal((double?)1100, w.Host.Read(11, 7, 1, 2022, 9, 30, 2022, 4));     // 105, calculated
-                Assert.Equal((double?)1500, w.Host.Read(11, 10, 1, 2023, 12, 31, 2023, 2));
+                string julySep22 = w.Host.ReadTaxAgencyRecords(11, 7, 1, 2022, 9, 30, 2022);
+                Assert.Contains("<TaxLineId>2</TaxLineId><Amount>1100.00</Amount>", julySep22);
+                Assert.Contains("<TaxLineId>4</TaxLineId><Amount>1100.00</Amount>", julySep22);     // 105, calculated
+                Assert.Contains("<TaxLineId>2</TaxLineId><Amount>1500.00</Amount>", w.Host.ReadTaxAgencyRecords(11, 10, 1, 2023, 12, 31, 2023));
 
                 w.Back();
                 Assert.Equal("1500.00", Box(w, 1, 1).Text);

@@ -344,7 +344,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.Wizard
                
                 if (_VK_TAB == (int)msg.WParam)
                 {
-                    bool forward = (_VK_SHIFT != (int)msg.LParam);
+                    bool forward = ((Control.ModifierKeys & Keys.Shift) != Keys.Shift);
 
                     Control currentControl = FenriVex.UI.CustomControls.Util.FindActiveControl(this);
 

@@ -43,7 +43,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.src.WizardPanes
             {
                 this.m_confirmTable.m_dataGridView.Height = 50;
                 this.m_confirmTable.Height = 118;
-                this.m_confirmTable.m_tableFooterControl.Location = new System.Drawing.Point(this.m_confirmTable.m_tableFooterControl.Location.X, this.m_confirmTable.m_tableFooterControl.Location.Y-200);
+                this.m_confirmTable.m_tableFooterControl.Location = new System.Drawing.Point(this.m_confirmTable.m_tableFooterControl.Location.X, 83);
             }
             else
             {

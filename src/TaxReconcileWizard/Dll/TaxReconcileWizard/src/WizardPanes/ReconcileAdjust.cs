@@ -165,7 +165,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.src.WizardPanes
                         }
                         else
                         {
-                            operations.SEVERE_ERROR_MSG("Invalid dates : start date: {0}, end date: {1}", startDate, endDate);
+                            operations.SEVERE_ERROR_MSG("Invalid dates : start date: {0}, end date: {1}", startDates[taxPeriodCount].InnerText, endDates[taxPeriodCount].InnerText);
                         }
                     }
                 }

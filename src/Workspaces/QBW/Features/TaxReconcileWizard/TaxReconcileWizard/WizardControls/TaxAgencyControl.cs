@@ -15,7 +15,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
         private Label m_AgencyNamelabel;
         private Label m_AmountLabel;
         private Label m_LastFileDateStringLabel;
-        private Pen m_DisplayPen = new Pen(new SolidBrush(Color.Gray), 1);
+        private Pen m_DisplayPen = new Pen(Color.Gray, 1);
         private string m_AgencyId = null;
         private string m_AgencyName = null;
         private string m_FileDate = null;
@@ -47,9 +47,9 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
 
         public void SetStrings()
         {
-            m_AgencyName = ReconcileWizard.SelectedTaxAgencyDetails.taxAgencyName + Resources.ReconcileWizardUIResource.OWING;
+            m_AgencyName = ReconcileWizard.SelectedTaxAgencyDetails.taxAgencyName;
             
-            m_AgencyNamelabel.Text = m_AgencyName;
+            m_AgencyNamelabel.Text = m_AgencyName + Resources.ReconcileWizardUIResource.OWING;
 
             m_AgencyId = ReconcileWizard.SelectedTaxAgencyDetails.taxAgencyId.ToString();
             m_isInActive = ReconcileWizard.SelectedTaxAgencyDetails.isInActive.ToString();
@@ -140,6 +140,10 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                m_DisplayPen.Dispose();
             }
             base.Dispose(disposing);
         }

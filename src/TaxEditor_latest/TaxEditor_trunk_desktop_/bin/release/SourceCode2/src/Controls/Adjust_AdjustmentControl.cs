@@ -238,7 +238,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                                     adjustOptString = ReconcileAdjustResource.VATONPURCHASES;
                                     break;
                                 case (int)ReconcileAdjust.e_MiscAdjustmentOpt.NOERRORS: 
-                                    adjustOptString = "No adjustment required";
+                                    adjustOptString = ReconcileAdjustResource.NOERRORS;
                                     break;
                             }
                             adjustOptElement.InnerText = adjustOptString;
@@ -428,7 +428,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                 }
                 else
                 {
-                    int periodIndexCal = 0;                    
+                    int periodIndexCal = row;                    
                     
                     if (ReconcileAdjust.s_PreFourYearsPeriodCount != 0)
                     {

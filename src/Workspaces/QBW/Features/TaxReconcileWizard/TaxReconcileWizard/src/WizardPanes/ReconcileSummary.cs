@@ -63,7 +63,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.src.WizardPanes
             {
                 this.m_confirmTable.m_dataGridView.Height = 50;
                 this.m_confirmTable.Height = 118;
-                this.m_confirmTable.m_tableFooterControl.Location = new Point(m_confirmTable.m_tableFooterControl.Location.X, this.m_confirmTable.m_tableFooterControl.Location.Y - 200);
+                this.m_confirmTable.m_tableFooterControl.Location = new Point(m_confirmTable.m_tableFooterControl.Location.X, 83);
             }
             else
             {

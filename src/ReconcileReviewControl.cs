@@ -38,6 +38,11 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
         {
             SetPeriodLabels(CurrentPeriodStartingRange);
             SalesTaxLines = SalesTaxLinesInfo.GetCurrentSalesTaxLinesInfo();
+            if (SalesTaxLines == null)
+            {
+                Operations.Manager.SEVERE_ERROR_MSG("Unable to fetch tax lines");
+                return;
+            }
             LoadUserEnteredData();
             DisplayUserEnteredData();
             LoadFenriVexNumbers();
@@ -270,6 +275,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                 }
                 
                 double balance = 0.0;
+                double totalSales = 0.0;
                 // Display QB numbers
                 for (int count = 0; count < m_FenriVexNumbers.Count; count++)
                 {
@@ -277,6 +283,12 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                     if (control1.Text == data.Period)
                     {
                         Control control = null;
+                        if ((rowCount == 2 || rowCount == 4) && (data.TaxItemLine == MigrationConstants.TAX_TARGETS_TAX_ITEM_ON_SALES || data.TaxItemLine == MigrationConstants.TAX_TARGETS_TAX2_ITEM_ON_SALES))
+                        {
+                            // The first line is the total sales: the net amount of the sales
+                            totalSales += data.NetAmount;
+                            currentPaneTableLayout.GetControlFromPosition(1, 2).Text = string.Format(CultureInfo.CurrentCulture, ReconcileWizardUIResource.AMOUNT_FORMAT, totalSales);
+                        }
                         if (rowCount > 2)
                         {                            
                             // We need to put the QB value in the exact amount/imputed amount line
@@ -589,6 +601,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
             {
                 SolidBrush differenceColumnBrush = new SolidBrush(DrawingUtil.GetColorFromHex(ReconcileReviewResource.COLOR_DIFFERENCE_COLUMN));
                 e.Graphics.FillRectangle(differenceColumnBrush, e.CellBounds);
+                differenceColumnBrush.Dispose();
             }
         }
 
@@ -607,6 +620,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
             {
                 SolidBrush differenceColumnBrush = new SolidBrush(DrawingUtil.GetColorFromHex(ReconcileReviewResource.COLOR_DIFFERENCE_COLUMN));
                 e.Graphics.FillRectangle(differenceColumnBrush, e.CellBounds);
+                differenceColumnBrush.Dispose();
             }
         }
 
@@ -625,6 +639,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
             {
                 SolidBrush differenceColumnBrush = new SolidBrush(DrawingUtil.GetColorFromHex(ReconcileReviewResource.COLOR_DIFFERENCE_COLUMN));
                 e.Graphics.FillRectangle(differenceColumnBrush, e.CellBounds);
+                differenceColumnBrush.Dispose();
             }
         }
 
@@ -646,9 +661,10 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
 
         private void mainTableLayoutPanel_Paint(object sender, PaintEventArgs e)
         {
-            Pen myPen = new Pen(new SolidBrush(Color.Black), 1.0F);
+            Pen myPen = new Pen(Color.Black, 1.0F);
             // Draw a line after the right most horizontal bar
             e.Graphics.DrawLine(myPen, new Point(0, 158), new Point(mainTableLayoutPanel.Right, 158));
+            myPen.Dispose();
 
             base.OnPaint(e);
         }

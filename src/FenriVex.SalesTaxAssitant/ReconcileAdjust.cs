@@ -133,6 +133,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 			if (ReconcileReviewControl.SalesTaxLines == null || ReconcileReviewControl.SalesTaxLines.ReviewDisplayLinesEntries == null)
 			{
 				Intuit.FenriVex.UI.InterOpUtils.Operations.Manager.SEVERE_ERROR_MSG(@"Unable to fetch the tax lines");
+				return;
 			}
 
 			ChangeWizardState(false);
@@ -262,6 +263,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 					ReconcileReviewControl.m_FenriVexNumbers[i].TaxItemLine == MigrationConstants.TAX_TARGETS_TAX2_ITEM_ON_SALES)
 				{
 					QBTotalTaxCollected += ReconcileReviewControl.m_FenriVexNumbers[i].Amount;
+					QBTotalSales += ReconcileReviewControl.m_FenriVexNumbers[i].NetAmount;
 				}
 				else
 				{
@@ -517,12 +519,14 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 				// Paint the header row
 				SolidBrush brush = new SolidBrush(DrawingUtil.GetColorFromHex(ReconcileAdjustResources.COLOR_HEADLINE));
 				e.Graphics.FillRectangle(brush, e.CellBounds);
+				brush.Dispose();
 			}
 			else if (e.Row == 2)
 			{
 				// Paint the Difference Row
 				SolidBrush brush = new SolidBrush(DrawingUtil.GetColorFromHex(ReconcileAdjustResources.COLOR_DIFFERENCE_BALANCEROW));
 				e.Graphics.FillRectangle(brush, e.CellBounds);
+				brush.Dispose();
 			}
 		}
 
@@ -533,6 +537,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 				// Paint the Difference Row
 				SolidBrush brush = new SolidBrush(DrawingUtil.GetColorFromHex(ReconcileAdjustResources.COLOR_DIFFERENCE_ROW));
 				e.Graphics.FillRectangle(brush, e.CellBounds);
+				brush.Dispose();
 			}
 		}
 
@@ -543,6 +548,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 				// Paint the Difference Row
 				SolidBrush brush = new SolidBrush(DrawingUtil.GetColorFromHex(ReconcileAdjustResources.COLOR_DIFFERENCE_ROW));
 				e.Graphics.FillRectangle(brush, e.CellBounds);
+				brush.Dispose();
 			}
 		}
 
@@ -553,6 +559,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 				// Paint the Difference Row
 				SolidBrush brush = new SolidBrush(DrawingUtil.GetColorFromHex(ReconcileAdjustResources.COLOR_DIFFERENCE_ROW));
 				e.Graphics.FillRectangle(brush, e.CellBounds);
+				brush.Dispose();
 			}
 		}
 
@@ -563,6 +570,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 				// Paint the Difference Row
 				SolidBrush brush = new SolidBrush(DrawingUtil.GetColorFromHex(ReconcileAdjustResources.COLOR_DIFFERENCE_ROW));
 				e.Graphics.FillRectangle(brush, e.CellBounds);
+				brush.Dispose();
 			}
 		}	
 

@@ -196,7 +196,8 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 
             if (this.m_ActionComboBoxRow2.Visible == true &&
                 nl.Count > 0 &&
-                int.TryParse(nl[0].InnerText, out nodeValue))
+                int.TryParse(nl[0].InnerText, out nodeValue) &&
+                nodeValue < m_ActionComboBoxRow2.Items.Count - 1)
             {
                 m_ActionComboBoxRow2.SelectedIndex = nodeValue;
             }
@@ -1074,6 +1075,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                        this.m_AccountTypeRow1 = 3;
                        m_ActionComboBoxRow1.Visible = true;
                        m_Actionlabel2Row1.Visible = true;
+                       m_ActionComboBoxRow1.Items.Clear();
                     foreach (string account in ReconcileTaxAgencySelection.BankAccountsList)
                     {
                         m_ActionComboBoxRow1.Items.Add(account);

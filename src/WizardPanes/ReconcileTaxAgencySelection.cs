@@ -39,6 +39,8 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
         private string Agency1Amount;
         private string Agency2Amount;
 
+        private Font m_InfoBoldFont;
+
         #endregion
 
         #region Constructor
@@ -46,6 +48,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
         public ReconcileTaxAgencySelection()
         {
             InitializeComponent();
+            m_InfoBoldFont = new Font(m_Info_richTextBox.Font, FontStyle.Bold);
             SetStrings();
             
             this.taxDiscrepancy = false;
@@ -580,13 +583,15 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                     }
                     else
                     {
-                        inactiveFlag = nameList[0].InnerText;
+                        inactiveFlag = isTaxAgencyInActiveList[0].InnerText;
                     }
 
                     m_TaxOwingDisplayControlLeft.SetStrings(idList[0].InnerText, nameList[0].InnerText, amount, date,
                         inactiveFlag);
                     
                     m_HowToReconcileRadBtn1.Text = nameList[0].InnerText;
+
+                    Agency1Amount = amount;
                 }
             }
 
@@ -602,7 +607,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                     m_TaxOwingDisplayControlRight.
                         SetStrings(idList[1].InnerText, nameList[1].InnerText, amountList[1].InnerText, dateList[1].InnerText, isTaxAgencyInActiveList[1].InnerText);
 
-                    if (taxAgencyTypeList.Count >= 1 && taxAgencyTypeList[0] != null)
+                    if (taxAgencyTypeList.Count >= 2 && taxAgencyTypeList[1] != null)
                     {
                         m_TaxOwingDisplayControlRight.AgencyType = Convert.ToInt32(taxAgencyTypeList[1].InnerText);
                     }
@@ -652,13 +657,13 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                         date = ReconcileTaxAgencySelectionResource.DATE_NOTENTERED;
                         m_HowToReconcileRadBtn2.Enabled = false;
                     }
-                    if (isTaxAgencyInActiveList[0] == null)
+                    if (isTaxAgencyInActiveList[1] == null)
                     {
                         inactiveFlag = string.Empty;
                     }
                     else
                     {
-                        inactiveFlag = nameList[1].InnerText;
+                        inactiveFlag = isTaxAgencyInActiveList[1].InnerText;
                     }
 
                     m_TaxOwingDisplayControlRight.SetStrings(idList[1].InnerText, nameList[1].InnerText, amount, date, inactiveFlag);
@@ -666,6 +671,8 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                     
 
                     m_HowToReconcileRadBtn2.Text = nameList[1].InnerText;
+
+                    Agency2Amount = amount;
                 }
             }
 
@@ -1006,7 +1013,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
         private void OuterPanel_Paint(object sender, PaintEventArgs e)
         {
             Rectangle rect = new Rectangle(0, 0, this.Size.Width, this.Size.Height);
-            DrawingUtil.FillRoundEdgeRectangle(rect, new SolidBrush(Color.SlateGray), e.Graphics);
+            DrawingUtil.FillRoundEdgeRectangle(rect, Brushes.SlateGray, e.Graphics);
         }
 
         private void TaxDiscrepancyBtn_Click(object sender, EventArgs e)
@@ -1151,7 +1158,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
             m_Info_richTextBox.Text = ReconcileTaxAgencySelectionResource.DYNAMIC_HEADERTEXT.Replace("%1", Agency1Amount);
 
             m_Info_richTextBox.Find(Agency1Amount);
-            m_Info_richTextBox.SelectionFont = new Font(m_Info_richTextBox.Font, FontStyle.Bold);
+            m_Info_richTextBox.SelectionFont = m_InfoBoldFont;
             m_Info_richTextBox.Select(0, 0);
 
             if (m_HowToReconcileRadBtn1.Checked)
@@ -1199,7 +1206,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
             m_Info_richTextBox.Text = ReconcileTaxAgencySelectionResource.DYNAMIC_HEADERTEXT.Replace("%1", Agency2Amount);
 
             m_Info_richTextBox.Find(Agency2Amount);
-            m_Info_richTextBox.SelectionFont = new Font(m_Info_richTextBox.Font, FontStyle.Bold);
+            m_Info_richTextBox.SelectionFont = m_InfoBoldFont;
             m_Info_richTextBox.Select(0, 0);
 
             if (m_HowToReconcileRadBtn2.Checked)
@@ -1410,6 +1417,10 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                m_InfoBoldFont.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -29,8 +29,9 @@ namespace TaxReconcileWizard.Tests
             {
                 ToAdjust(w, 1);
 
-                // 101, 105/113B, 108/112, 113C: Q4 GST collected was filed 100.00 short; nothing to choose for 108/112.
-                Assert.Equal(new[] { "-90000.00", "100.00", "0.00", "100.00" }, Totals(w));
+                // 101, 105/113B, 108/112, 113C: Q4 sales (30000.00 in the books) were filed as 28000.00 and GST collected 100.00
+                // short; nothing to choose for 108/112.
+                Assert.Equal(new[] { "2000.00", "100.00", "0.00", "100.00" }, Totals(w));
                 Assert.False(w.Find<ComboBox>("m_Adjustment2List").Visible);
                 Assert.False(w.NavButton("m_NextButton").Enabled);
                 w.Find<ComboBox>("m_Adjustment1List").SelectedIndex = 0;
@@ -73,7 +74,7 @@ namespace TaxReconcileWizard.Tests
         // Each form shape totals its own review lines (tax collected, tax on purchases, balance as it has them); the
         // differences explain the -50.00, so Next goes to Confirm.
         [Theory]
-        [InlineData(null, null, "-92000.00|-50.00|", false)]                                           // BC: A, K
+        [InlineData(null, null, "0.00|-50.00|", false)]                                                // BC: A, K
         [InlineData("4", "X 0 0 0 0 X", "-50.00||", false)]                                             // MB: 5
         [InlineData("6", "Z 0 Z 10 0 10 X 0 0 0 X", "-80.00|-30.00|-50.00", true)]                      // QC: 205, 208/212, 213
         public void TotalsFollowTheReturnForm(string type, string lines, string totals, bool secondList)
@@ -133,7 +134,7 @@ namespace TaxReconcileWizard.Tests
             {
                 ToAdjust(w, 1);
                 ComboBox first = w.Find<ComboBox>("m_Adjustment1List"), second = w.Find<ComboBox>("m_Adjustment2List");
-                Assert.Equal(new[] { "-90000.00", "100.00", "100.00", "0.00" }, Totals(w));
+                Assert.Equal(new[] { "2000.00", "100.00", "100.00", "0.00" }, Totals(w));
 
                 first.SelectedIndex = 1;
                 Assert.True(w.Find<RichTextBox>("m_WarningMsg").Visible);

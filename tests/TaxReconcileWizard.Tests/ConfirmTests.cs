@@ -171,6 +171,30 @@ namespace TaxReconcileWizard.Tests
             }
         }
 
+        // A saved row-2 account that is no longer in the list (here its add-new entry) is not selected again, and no
+        // account is made.
+        [Fact]
+        public void SavedAccountNoLongerInTheListIsNotSelected()
+        {
+            using (var w = new Wizard(c =>
+                c.Root.Element("FiledReturns").Elements().First(r => (string)r.Attribute("agency") == "11" && (string)r.Attribute("start") == "2023-10-01")
+                    .Value = "28000 1400 0 1400 625 0 625 775 0 0 0 775 0 0 0 775"))
+            {
+                w.Choose(1, "m_ReconcileOptionRadBtn1");
+                w.Next();
+                w.Next();
+                w.Next();
+                w.Find<ComboBox>("m_Adjustment1List").SelectedIndex = 0;
+                w.Find<ComboBox>("m_Adjustment2List").SelectedIndex = 3;
+                w.Host.SetState(5, 11, "<?xml version=\"1.0\"?><ReconcileConfirmScreen><Combobox2Selection>3</Combobox2Selection></ReconcileConfirmScreen>");
+                w.Next();
+
+                Assert.Equal("ReconcileConfirm", w.StepType);
+                Assert.Equal(-1, w.Find<ComboBox>("m_ActionComboBoxRow2").SelectedIndex);
+                Assert.DoesNotContain("New Expense", w.Host.GetData(0, 0, null));
+            }
+        }
+
         // A row whose amount is 0.00 is not handed over (here option 6's row, refilled with 0.00 as the pane fills it).
         [Fact]
         public void ZeroEntriesAreNotHandedOver()

@@ -60,7 +60,7 @@ namespace TaxReconcileWizard.Tests
         [InlineData("", "12a3", "123.00")]
         [InlineData("", "1.2.3", "1.23")]
         [InlineData("", "--5", "-5.00")]
-        [InlineData("", "5-", "")]
+        [InlineData("", "5-", "5.00")]
         [InlineData("0.00", "-25", "-25.00")]
         [InlineData("0.00", ".5", "0.50")]
         [InlineData("-25.00", "-30", "-30.00")]
@@ -98,6 +98,48 @@ namespace TaxReconcileWizard.Tests
                 Page(w, "m_PrevButton");
                 Assert.Equal(new[] { "Jul - Sep 22", "Oct - Dec 22", "Jan - Mar 23", "Apr - Jun 23" }, Captions(w));
                 Assert.Equal(new[] { "", "", "20000.00", "24000.00" }, Enumerable.Range(0, 4).Select(c => Box(w, 0, c).Text));
+            }
+        }
+
+        // Amounts loaded on one page don't make the empty boxes of the same column on another page stored as 0.00.
+        [Fact]
+        public void EmptyBoxesOfAnotherPageAreNotStored()
+        {
+            using (var w = new Wizard(c =>
+            {
+                SixPeriods(c);
+                XElement q3 = c.Root.Element("FiledReturns").Elements().First(r => (string)r.Attribute("agency") == "11" && (string)r.Attribute("start") == "2023-07-01");
+                q3.Value = q3.Value.Replace("18000.00 900.00 0.00 ", "18000.00 900.00 - ");     // no 104 stored for Jul - Sep 23
+            }))
+            {
+                Open(w, 1);
+                Wizard.Type(Box(w, 2, 0), "5");     // 104, Jul - Sep 22
+                Page(w, "m_NextButton");
+                Page(w, "m_PrevButton");            // the 5.00 is loaded
+                Page(w, "m_NextButton");
+                Assert.Equal("", Box(w, 2, 0).Text);
+                w.Next();
+
+                Assert.DoesNotContain("<TaxLineId>3</TaxLineId>", w.Host.ReadTaxAgencyRecords(11, 7, 1, 2023, 9, 30, 2023));
+            }
+        }
+
+        // An agency of no return form (type 0) has no lines to enter: the pane shows its periods alone, Review has
+        // nothing to compare and Adjust nothing to choose.
+        [Fact]
+        public void AgencyWithoutAReturnFormShowsThePeriodsAlone()
+        {
+            using (var w = new Wizard(c => Agency(c, "12").SetAttributeValue("type", "0")))
+            {
+                Open(w, 2);
+
+                Assert.Empty(w.Find<TableLayoutPanel>("enterNumbersTableLayoutPanel").Controls.OfType<TextBox>());
+                Assert.Equal(new[] { "Jan - Mar 23", "Apr - Jun 23", "Jul - Sep 23", "Oct - Dec 23" }, Captions(w));
+                w.Next();
+                Assert.Equal("ReconcileReview", w.StepType);
+                w.Next();
+                Assert.Equal("ReconcileAdjust", w.StepType);
+                Assert.False(w.NavButton("m_NextButton").Enabled);
             }
         }
 

@@ -36,12 +36,13 @@ namespace TaxReconcileWizard.Tests
             }
         }
 
-        // Book amounts go to the period of the same caption; for GST sales tax to 105/113B, purchase tax to 108/112 and
-        // their difference to 113C, for BC sales less purchases to K; each difference is books less the return.
+        // Book amounts go to the period of the same caption; the net amount of sales to total sales (101, A); for GST sales
+        // tax to 105/113B, purchase tax to 108/112 and their difference to 113C, for BC sales less purchases to K; each
+        // difference is books less the return.
         [Theory]
-        [InlineData(1, "1100.00", "450.00", "20000.00 0.00 -20000.00|1000.00 1100.00 100.00|400.00 450.00 50.00|600.00 650.00 50.00")]
+        [InlineData(1, "1100.00", "450.00", "20000.00 20000.00 0.00|1000.00 1100.00 100.00|400.00 450.00 50.00|600.00 650.00 50.00")]
         [InlineData(1, null, null, "20000.00 0.00 -20000.00|1000.00 0.00 -1000.00|400.00 0.00 -400.00|600.00 0.00 -600.00")]
-        [InlineData(2, "1400.00", "100.00", "20000.00 0.00 -20000.00|1400.00 1300.00 -100.00")]
+        [InlineData(2, "1400.00", "100.00", "20000.00 20000.00 0.00|1400.00 1300.00 -100.00")]
         public void BookAmountsAreMatchedToPeriodsAndDifferenced(int slot, string salesTax, string purchTax, string rows)
         {
             using (var w = new Wizard(c =>
@@ -84,7 +85,7 @@ namespace TaxReconcileWizard.Tests
                 Page(w, "m_PrevButton");
                 Page(w, "m_PrevButton");
                 Assert.Equal(new[] { "Jan - Mar 23", "Apr - Jun 23", "Jul - Sep 23" }, Captions(w));
-                Assert.Equal("24000.00 0.00 -24000.00", Row(w, 1, 0));
+                Assert.Equal("24000.00 24000.00 0.00", Row(w, 1, 0));
             }
         }
 

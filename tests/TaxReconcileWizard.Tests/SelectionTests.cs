@@ -88,6 +88,48 @@ namespace TaxReconcileWizard.Tests
             }
         }
 
+        // An agency without a last filed date keeps its amount and its inactive flag, which the other agency's run hands
+        // on to the success form.
+        [Theory]
+        [InlineData("11", 2, "m_TaxOwingDisplayControlLeft")]
+        [InlineData("12", 1, "m_TaxOwingDisplayControlRight")]
+        public void AgencyWithoutALastFiledDateKeepsItsAmountAndInactiveFlag(string id, int chosen, string display)
+        {
+            using (var w = new Wizard(c =>
+            {
+                XElement agency = c.Root.Element("TaxAgencies").Elements().First(a => (string)a.Attribute("id") == id);
+                agency.SetAttributeValue("lastFiled", "-1");
+                agency.SetAttributeValue("inactive", "1");
+            }))
+            {
+                string amount = w.Find<Label>("amountLabel", w.Find<Control>(display)).Text;
+                w.Choose(chosen, "m_ReconcileOptionRadBtn1");
+                w.Next();
+
+                Assert.Contains("<TaxAgencyOtherAmount>" + amount + "</TaxAgencyOtherAmount><TaxAgencyOtherInActive>1</TaxAgencyOtherInActive>", w.State(0, -100));
+            }
+        }
+
+        // The agency chosen before a relaunch has lost its last filed date, so it has nothing left to reconcile: the wizard
+        // still opens, on the other agency.
+        [Fact]
+        public void ChosenAgencyThatLostItsLastFiledDateStillOpens()
+        {
+            using (var w = new Wizard())
+            {
+                w.Choose(1, "m_ReconcileOptionRadBtn1");
+                w.Next();
+                w.Host.SaveAndClose();
+                XDocument company = XDocument.Load(w.Host.CompanyPath);
+                company.Root.Element("TaxAgencies").Elements().First(a => (string)a.Attribute("id") == "11").SetAttributeValue("lastFiled", "-1");
+                company.Save(w.Host.CompanyPath);
+                w.Relaunch();
+
+                Assert.True(w.Find<RadioButton>("m_HowToReconcileRadBtn2").Checked);
+                Assert.Contains("balance of -40.00", w.Find<RadioButton>("m_ReconcileOptionRadBtn1").Text);
+            }
+        }
+
         [Fact]
         public void AddNewAccountCreatesTheAccountInTheHost()
         {

@@ -25,7 +25,7 @@ namespace TaxReconcileWizard.Tests
                 Assert.Equal("Receiver General - Balance owing", w.Find<Label>("agencyNamelabel", success).Text);
                 Assert.Equal("0.00", w.Find<Label>("amountLabel", success).Text);
                 Assert.Null(w.State(5, -2));
-                Assert.Equal(new[] { "m_FileYourSalesTaxLabel" }, Shown(w, success));
+                Assert.Equal(new[] { "m_FileYourSalesTaxLabel", "m_FileSaleTaxButton" }, Shown(w, success));
                 // The form's own buttons are not covered by the success control.
                 Assert.True(w.Find<Button>("m_CloseButton", success).Top >= w.Find<Control>("m_ReconcileSuccess", success).Bottom);
 
@@ -39,11 +39,11 @@ namespace TaxReconcileWizard.Tests
             }
         }
 
-        // FileSalesTax + SendLetter of state (5,-2) choose the next steps; only both together show the buttons, each asking the host for its window.
+        // FileSalesTax + SendLetter of state (5,-2) choose the next steps; each step shows its button, which asks the host for its window.
         [Theory]
-        [InlineData("1", "0", "125.00", "m_FileYourSalesTaxLabel", null)]
-        [InlineData("0", "1", "125.00", "m_SendAnExplanationLabel", "Pay 125.00")]
-        [InlineData("0", "1", "-40.00", "m_SendAnExplanationLabel", "refund of 40.00")]
+        [InlineData("1", "0", "125.00", "m_FileYourSalesTaxLabel m_FileSaleTaxButton", null)]
+        [InlineData("0", "1", "125.00", "m_SendAnExplanationLabel m_PayBillsButton", "Pay 125.00")]
+        [InlineData("0", "1", "-40.00", "m_SendAnExplanationLabel m_PayBillsButton", "refund of 40.00")]
         [InlineData("1", "1", "125.00", "m_SendAnExplanationLabel m_PayBillsButton m_FileYourSalesTaxLabel m_FileSaleTaxButton", "Pay 125.00")]
         public void NextStepsFollowTheFlow(string fileSalesTax, string sendLetter, string amount, string shown, string letter)
         {

@@ -262,6 +262,11 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
 
         private void CreateControlsForDataEntry()
         {
+            if ((SalesTaxLines == null) || (SalesTaxLines.TaxLines == null)) // no tax lines to enter
+            {
+                return;
+            }
+
             TextBox numberTextControl = null;
             Label numberLabel = null;
             int tabIndex = 0;
@@ -313,6 +318,11 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
 
         private void EnableControlsForDataEntry()
         {
+            if ((SalesTaxLines == null) || (SalesTaxLines.TaxLines == null)) // no tax lines to enter
+            {
+                return;
+            }
+
             Control numberControl = null;
             Control periodLabelControl = null;
             for (int i = 0; i < NumPeriodsToDisplay; i++)
@@ -475,6 +485,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                     {
                         ctrl.Text = String.Empty;
                     }
+                    m_ValueEnteredPreviously[row, col] = false; // the next periods' values set it again
                 }
             }
         }
@@ -599,6 +610,10 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                     if (textKept.Trim().Length >= 1) // negative sign only valid at beginning
                     {
                         m_bFormatCurrentText = true;
+                    }
+                    if (textControl.SelectionStart > 0) // not at the beginning
+                    {
+                        e.Handled = true;
                     }
                 }
                 else

@@ -168,6 +168,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                             string modifiedTaxAmount = String.Format(ReconcileWizardUIResource.AMOUNT_FORMAT, -amount);
                             m_SendAnExplanationLabel.Text = ReconcileSuccessResource.SEND_AN_EXPLANATION_NEGATIVE.Replace("%1", modifiedTaxAmount);
                         }
+                        this.m_PayBillsButton.Visible = true;
                         this.m_PayBillsButton.Location = new System.Drawing.Point(m_SendAnExplanationLabel.Width + 5, 35);
                         this.m_PayBillsButton.Text = ReconcileSuccessResource.PAY_BILLS;
                         m_RepeateForAnotherAgency_Label.Visible = false;
@@ -188,7 +189,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                     else // this is where fileSales Tax dialog come
                     {
                         this.m_FileYourSalesTaxLabel.Visible = true;
-                        this.m_FileSaleTaxButton.Visible = false;
+                        this.m_FileSaleTaxButton.Visible = true;
                         m_FileYourSalesTaxLabel.Location = new System.Drawing.Point(5, 35);
                         this.m_FileYourSalesTaxLabel.Text = ReconcileSuccessResource.FILE_YOUR_SALES_TAX_1;
                         this.m_FileSaleTaxButton.Location = new System.Drawing.Point(m_FileYourSalesTaxLabel.Width + 5, 35);

@@ -10,6 +10,10 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                m_DisplayPen.Dispose();
+            }
             base.Dispose(disposing);
         }
 

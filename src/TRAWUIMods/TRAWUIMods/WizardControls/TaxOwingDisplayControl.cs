@@ -15,7 +15,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
         }
 
         #region Member Variables
-        private Pen m_DisplayPen = new Pen(new SolidBrush(Color.Gray), 1.0f);
+        private Pen m_DisplayPen = new Pen(Color.Gray, 1.0f);
         private int m_AgencyType;       
         private string m_AgencyId;
         private string m_AgencyName;

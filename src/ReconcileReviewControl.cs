@@ -400,7 +400,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                 System.Xml.XmlText elemDateRangeText = xmlDoc.CreateTextNode(m_DateRangeLabel.Text);
                 elemDateRange.AppendChild(elemDateRangeText);
                 elemTbl.AppendChild(elemDateRange);
-                for (int labelCount = 0; labelCount < SalesTaxLines.ReviewDisplayLinesEntries.Count; labelCount++)
+                for (int labelCount = 0; SalesTaxLines != null && labelCount < SalesTaxLines.ReviewDisplayLinesEntries.Count; labelCount++)
                 {
                     System.Xml.XmlElement elemRow = xmlDoc.CreateElement(string.Empty, "Row", string.Empty);
                     elemTbl.AppendChild(elemRow);
@@ -679,7 +679,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
 
         private void nextButton_Click(object sender, EventArgs e)
         {
-            if (CurrentPeriodStartingRange < ReconcileIdentifyControl.PeriodEntries.Count - NumPeriodsToDisplay)
+            if (SalesTaxLines != null && CurrentPeriodStartingRange < ReconcileIdentifyControl.PeriodEntries.Count - NumPeriodsToDisplay)
             {
                 CurrentPeriodStartingRange += NumPeriodsToDisplay;
                 SetPeriodLabels(CurrentPeriodStartingRange);
@@ -691,7 +691,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
 
         private void prevButton_Click(object sender, EventArgs e)
         {
-            if (CurrentPeriodStartingRange >= NumPeriodsToDisplay)
+            if (SalesTaxLines != null && CurrentPeriodStartingRange >= NumPeriodsToDisplay)
             {
                 CurrentPeriodStartingRange -= NumPeriodsToDisplay;
                 SetPeriodLabels(CurrentPeriodStartingRange);

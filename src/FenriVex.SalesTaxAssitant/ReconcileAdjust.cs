@@ -133,6 +133,8 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 			if (ReconcileReviewControl.SalesTaxLines == null || ReconcileReviewControl.SalesTaxLines.ReviewDisplayLinesEntries == null)
 			{
 				Intuit.FenriVex.UI.InterOpUtils.Operations.Manager.SEVERE_ERROR_MSG(@"Unable to fetch the tax lines");
+				m_Adjustment1List.Visible = false;
+				m_Adjustment2List.Visible = false;
 				return;
 			}
 

@@ -125,7 +125,7 @@ namespace TaxReconcileWizard.Tests
         }
 
         // An agency of no return form (type 0) has no lines to enter: the pane shows its periods alone, Review has
-        // nothing to compare and Adjust nothing to choose.
+        // nothing to compare, page or print, and Adjust nothing to choose.
         [Fact]
         public void AgencyWithoutAReturnFormShowsThePeriodsAlone()
         {
@@ -137,8 +137,11 @@ namespace TaxReconcileWizard.Tests
                 Assert.Equal(new[] { "Jan - Mar 23", "Apr - Jun 23", "Jul - Sep 23", "Oct - Dec 23" }, Captions(w));
                 w.Next();
                 Assert.Equal("ReconcileReview", w.StepType);
+                w.Find<Button>("m_NextButton", w.Find<Control>("m_ReconcileReviewControl")).PerformClick();
+                w.Click("m_PrintButton");
                 w.Next();
                 Assert.Equal("ReconcileAdjust", w.StepType);
+                Assert.False(w.Find<ComboBox>("m_Adjustment1List").Visible || w.Find<ComboBox>("m_Adjustment2List").Visible);
                 Assert.False(w.NavButton("m_NextButton").Enabled);
             }
         }

@@ -231,80 +231,80 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.src.WizardPanes
 
                 childElement = domDocument.CreateElement("", "DebitAccount", "");
                 XmlText domElement = domDocument.CreateTextNode(GJEList[i].debitAccount);
-                childElement.AppendChild((XmlNode)domElement);
-                child.AppendChild((XmlElement)childElement);
+                childElement.AppendChild(domElement);
+                child.AppendChild(childElement);
 
                 childElement = domDocument.CreateElement("", "CreditAccount", "");
                 domElement = domDocument.CreateTextNode(GJEList[i].creditAccount);
-                childElement.AppendChild((XmlNode)domElement);
-                child.AppendChild((XmlElement)childElement);
+                childElement.AppendChild(domElement);
+                child.AppendChild(childElement);
 
                 childElement = domDocument.CreateElement("", "ReconcileAmount", "");
                 domElement = domDocument.CreateTextNode(GJEList[i].reconcileAmount);
-                childElement.AppendChild((XmlNode)domElement);
-                child.AppendChild((XmlElement)childElement);
+                childElement.AppendChild(domElement);
+                child.AppendChild(childElement);
 
                 childElement = domDocument.CreateElement("", "DebitMemo", "");
                 domElement = domDocument.CreateTextNode(GJEList[i].debitMemo);
-                childElement.AppendChild((XmlNode)domElement);
-                child.AppendChild((XmlElement)childElement);
+                childElement.AppendChild(domElement);
+                child.AppendChild(childElement);
 
                 childElement = domDocument.CreateElement("", "CreditMemo", "");
                 domElement = domDocument.CreateTextNode(GJEList[i].creditMemo);
-                childElement.AppendChild((XmlNode)domElement);
-                child.AppendChild((XmlElement)childElement);
+                childElement.AppendChild(domElement);
+                child.AppendChild(childElement);
 
                 childElement = domDocument.CreateElement("", "PDebitName", "");
                 domElement = domDocument.CreateTextNode(GJEList[i].pDebitName);
-                childElement.AppendChild((XmlNode)domElement);
-                child.AppendChild((XmlElement)childElement);
+                childElement.AppendChild(domElement);
+                child.AppendChild(childElement);
 
                 childElement = domDocument.CreateElement("", "PCreditName", "");
                 domElement = domDocument.CreateTextNode(GJEList[i].pCreditName);
-                childElement.AppendChild((XmlNode)domElement);
-                child.AppendChild((XmlElement)childElement);
+                childElement.AppendChild(domElement);
+                child.AppendChild(childElement);
 
                 childElement = domDocument.CreateElement("", "PDebitTaxItem", "");
                 domElement = domDocument.CreateTextNode(GJEList[i].pDebitTaxItem);
-                childElement.AppendChild((XmlNode)domElement);
-                child.AppendChild((XmlElement)childElement);
+                childElement.AppendChild(domElement);
+                child.AppendChild(childElement);
 
                 childElement = domDocument.CreateElement("", "PCreditTaxItem", "");
                 domElement = domDocument.CreateTextNode(GJEList[i].pCreditTaxItem);
-                childElement.AppendChild((XmlNode)domElement);
-                child.AppendChild((XmlElement)childElement);
+                childElement.AppendChild(domElement);
+                child.AppendChild(childElement);
 
                 childElement = domDocument.CreateElement("", "PDebitReturnLineId", "");
                 domElement = domDocument.CreateTextNode(GJEList[i].pDebitReturnLineId);
-                childElement.AppendChild((XmlNode)domElement);
-                child.AppendChild((XmlElement)childElement);
+                childElement.AppendChild(domElement);
+                child.AppendChild(childElement);
 
                 childElement = domDocument.CreateElement("", "PCreditReturnLineId", "");
                 domElement = domDocument.CreateTextNode(GJEList[i].pCreditReturnLineId);
-                childElement.AppendChild((XmlNode)domElement);
-                child.AppendChild((XmlElement)childElement);
+                childElement.AppendChild(domElement);
+                child.AppendChild(childElement);
 
                 childElement = domDocument.CreateElement("", "Date", "");
                 domElement = domDocument.CreateTextNode(GJEList[i].date);
-                childElement.AppendChild((XmlNode)domElement);
-                child.AppendChild((XmlElement)childElement);
+                childElement.AppendChild(domElement);
+                child.AppendChild(childElement);
 
                 childElement = domDocument.CreateElement("", "TaxAgencyId", "");
                 domElement = domDocument.CreateTextNode(ReconcileWizard.SelectedTaxAgencyDetails.taxAgencyId.ToString());
-                childElement.AppendChild((XmlNode)domElement);
-                child.AppendChild((XmlElement)childElement);
+                childElement.AppendChild(domElement);
+                child.AppendChild(childElement);
 
                 childElement = domDocument.CreateElement("", "IsTosTop", "");
                 domElement = domDocument.CreateTextNode(GJEList[i].isTosTop);
-                childElement.AppendChild((XmlNode)domElement);
-                child.AppendChild((XmlElement)childElement);
+                childElement.AppendChild(domElement);
+                child.AppendChild(childElement);
 
                 childElement = domDocument.CreateElement("", "BoxAmount", "");
                 domElement = domDocument.CreateTextNode(GJEList[i].boxAmount);
-                childElement.AppendChild((XmlNode)domElement);
-                child.AppendChild((XmlElement)childElement);
+                childElement.AppendChild(domElement);
+                child.AppendChild(childElement);
 
-                element.AppendChild((XmlElement)child);
+                element.AppendChild(child);
             }
             StringWriter stringWriter = new StringWriter();
             XmlTextWriter writer = new XmlTextWriter(stringWriter);

@@ -193,9 +193,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.Wizard
                 s_GotonextStep = true;
 
             }
-            String rap = "update";
-
-            this.ShowHelp(rap);
+            this.ShowHelp("update");
 
             if ((TRWStepPanel.StepId == 5) || (TRWStepPanel.StepId == 4))
             {
@@ -221,8 +219,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.Wizard
             base.GotoPreviousStep();
             TRWStepPanel = base.CurrentStep as TRWStepPanel;
             TRWStepPanel.LoadDataOnPrevClick();
-            String rap = "update";
-            this.ShowHelp(rap);
+            this.ShowHelp("update");
 
 
             if ((TRWStepPanel.StepId == 5) || (TRWStepPanel.StepId == 4))
@@ -289,9 +286,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.Wizard
 
         public override void ShowHelp()
         {
-            String rap = "show";
-
-            this.ShowHelp(rap);
+            this.ShowHelp("show");
         }
 
         public override void ShowVideo()

@@ -442,10 +442,10 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                     
                     if (ReconcileAdjust.PeriodEntries[periodIndexCal].EndDate >= BoxAmountConstants.DEC08 && ReconcileAdjust.PeriodEntries[periodIndexCal].EndDate <= BoxAmountConstants.DEC09)
                     {
-                        detailOptsCombo.SetBoxAmount((amountValue / 15) * 100);
+                        detailOptsCombo.SetBoxAmount((amountValue / BoxAmountConstants.EXCEPTIONRATE) * 100);
                     }
                     else
-                        detailOptsCombo.SetBoxAmount((amountValue / 17.5) * 100);
+                        detailOptsCombo.SetBoxAmount((amountValue / BoxAmountConstants.DEFAULTRATE) * 100);
                 }
             }
 

@@ -313,23 +313,23 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.src.WizardPanes
         }
 
         #region WizardState Changes
-        private EventHandler d;
+        private EventHandler m_WizardStateChanged;
 
         public event EventHandler WizardStateChanged
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { d += value; }
+            add { m_WizardStateChanged += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { d -= value; }
+            remove { m_WizardStateChanged -= value; }
         }
 
         // Notify the wizard if all the required fields are set
         public void ChangeWizardState(bool flag)
         {
             RequiredFieldsSet = flag;
-            if (!(null == d))
+            if (!(null == m_WizardStateChanged))
             {
-                d(this, EventArgs.Empty);
+                m_WizardStateChanged(this, EventArgs.Empty);
             }
         }
         #endregion

@@ -104,9 +104,9 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.Wizard
             //This in tern forwards the wizardchanged event (in this case raised in one of the panels) to the nav panel , to manipulate the navigations buttons
             if (base.NavigationPanel is ModernNavPanel)
             {
-                TRWStepPanel TRWStepPanel = base.CurrentStep as TRWStepPanel;
-                ((ModernNavPanel)base.NavigationPanel).HostWizardModified(TRWStepPanel, null);
-                if (TRWStepPanel.StepId == 5)
+                TRWStepPanel currentStep = base.CurrentStep as TRWStepPanel;
+                ((ModernNavPanel)base.NavigationPanel).HostWizardModified(currentStep, null);
+                if (currentStep.StepId == 5)
                 {
                     this.ChangeSaveAndCloseText(ReconcileWizardUIResource.CLOSE);
                 }
@@ -153,18 +153,18 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.Wizard
 
         public override void GotoNextStep()
         {
-            TRWStepPanel TRWStepPanel = base.CurrentStep as TRWStepPanel;
-            if (TRWStepPanel.PropogateNextClick)
+            TRWStepPanel currentStep = base.CurrentStep as TRWStepPanel;
+            if (currentStep.PropogateNextClick)
             {
-                TRWStepPanel.HandleNextClick();
+                currentStep.HandleNextClick();
             }
 
 
-            if (TRWStepPanel.StepId == 3 && s_GotonextStep == true)
+            if (currentStep.StepId == 3 && s_GotonextStep == true)
             {
                 base.GotoNextStep();
        
-                TRWStepPanel = base.CurrentStep as TRWStepPanel;
+                currentStep = base.CurrentStep as TRWStepPanel;
                 long retVal = ReconcileWizardController.ExecuteCommand(4, 0, "backup");
               
                 if (retVal == 1)
@@ -172,8 +172,8 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.Wizard
                     ReconcileWizard.BackupSuccessful = true;
                     ReconcileWizardController.SetData(0, 1, "");
                     base.GotoNextStep();
-                    TRWStepPanel = base.CurrentStep as TRWStepPanel;
-                    TRWStepPanel.LoadData();
+                    currentStep = base.CurrentStep as TRWStepPanel;
+                    currentStep.LoadData();
                 }
                 else
                 {
@@ -183,19 +183,19 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.Wizard
             else if (s_GotonextStep == true)
             {
                 base.GotoNextStep();
-                TRWStepPanel = base.CurrentStep as TRWStepPanel;
-                TRWStepPanel.LoadData();
+                currentStep = base.CurrentStep as TRWStepPanel;
+                currentStep.LoadData();
             }
            
 
-            if (TRWStepPanel.StepId != 5)
+            if (currentStep.StepId != 5)
             {
                 s_GotonextStep = true;
 
             }
             this.ShowHelp("update");
 
-            if ((TRWStepPanel.StepId == 5) || (TRWStepPanel.StepId == 4))
+            if ((currentStep.StepId == 5) || (currentStep.StepId == 4))
             {
 
                 m_NavPanel.SetVideoLinkVisibility(false);
@@ -210,19 +210,19 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.Wizard
 
         public override void GotoPreviousStep()
         {
-            TRWStepPanel TRWStepPanel = base.CurrentStep as TRWStepPanel;
-            if (TRWStepPanel.PropogatePrevClick)
+            TRWStepPanel currentStep = base.CurrentStep as TRWStepPanel;
+            if (currentStep.PropogatePrevClick)
             {
-                TRWStepPanel.HandlePrevClick();
+                currentStep.HandlePrevClick();
             }
 
             base.GotoPreviousStep();
-            TRWStepPanel = base.CurrentStep as TRWStepPanel;
-            TRWStepPanel.LoadDataOnPrevClick();
+            currentStep = base.CurrentStep as TRWStepPanel;
+            currentStep.LoadDataOnPrevClick();
             this.ShowHelp("update");
 
 
-            if ((TRWStepPanel.StepId == 5) || (TRWStepPanel.StepId == 4))
+            if ((currentStep.StepId == 5) || (currentStep.StepId == 4))
             {
 
                 m_NavPanel.SetVideoLinkVisibility(false);
@@ -237,10 +237,10 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.Wizard
 
         public override void Finished()
         {
-            TRWStepPanel TRWStepPanel = base.CurrentStep as TRWStepPanel;
-            if (TRWStepPanel.PropogateSaveAndCloseClick)
+            TRWStepPanel currentStep = base.CurrentStep as TRWStepPanel;
+            if (currentStep.PropogateSaveAndCloseClick)
             {
-                TRWStepPanel.HandleSaveAndCloseClick();
+                currentStep.HandleSaveAndCloseClick();
             }
 
             base.Finished();
@@ -249,26 +249,26 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.Wizard
         public override void PrintContent()
         {
             base.PrintContent();
-            TRWStepPanel TRWStepPanel = base.CurrentStep as TRWStepPanel;
-            if (TRWStepPanel.PropogatePrintClick)
+            TRWStepPanel currentStep = base.CurrentStep as TRWStepPanel;
+            if (currentStep.PropogatePrintClick)
             {
-                TRWStepPanel.HandlePrintClick();
+                currentStep.HandlePrintClick();
             }
         }
 
         public override void SaveProgressAndClose()
         {
-            TRWStepPanel TRWStepPanel = base.CurrentStep as TRWStepPanel;
+            TRWStepPanel currentStep = base.CurrentStep as TRWStepPanel;
             DeleteFile(System.IO.Path.GetTempPath() + "ReconcileConfirm.xml");
-            TRWStepPanel.HandleSaveAndCloseClick();
+            currentStep.HandleSaveAndCloseClick();
             base.SaveProgressAndClose();
         }
 
         public void Save()
         {
-            TRWStepPanel TRWStepPanel = base.CurrentStep as TRWStepPanel;
-            TRWStepPanel.HandleSave();
-            TRWStepPanel.ShowCloseWarning();
+            TRWStepPanel currentStep = base.CurrentStep as TRWStepPanel;
+            currentStep.HandleSave();
+            currentStep.ShowCloseWarning();
             return;
         }
 

@@ -195,7 +195,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard
 			}
 
 			// Navigate to next only if its not last step.
-			if (currentStep.StepId != 5) // were not going to the last step.
+			if (currentStep.StepId != (int)ReconcileWizardStepIds.ReconcileConfirm) // were not going to the last step.
 			{
 				base.GotoNextStep();
             
@@ -224,7 +224,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard
 			currentStep.LoadDataOnPrevClick();
 
 			// Display/remove the progress bar.
-			DisplayProgressInfoPanel(currentStep.StepId != 0);
+			DisplayProgressInfoPanel(currentStep.StepId != (int)ReconcileWizardStepIds.ReconcileTaxAgencySelection);
 
 			ShowHelp("update");
 		}

@@ -49,7 +49,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
             bool isSendLetter = true;
 
             // Get the xml state from the controller
-            string taxAgencyRun = ReconcileWizardController.GetState(5, -2);
+            string taxAgencyRun = ReconcileWizardController.GetState((int)ReconcileWizardStepIds.ReconcileConfirm, -2);
             // Check if the state returned is not empty
             if (!string.IsNullOrEmpty(taxAgencyRun))
             {

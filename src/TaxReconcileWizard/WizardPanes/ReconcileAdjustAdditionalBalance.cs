@@ -18,7 +18,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
             InitializeComponent();
 
             OptionSelected = -1;
-            StepId = 4;
+            StepId = (int)ReconcileWizardStepIds.ReconcileAdjustAdditionalBalance;
             StepName = ReconcileAdjustAdditionalBalanceResource.STEPNAME;
 
             RequiredFieldsSet = false;

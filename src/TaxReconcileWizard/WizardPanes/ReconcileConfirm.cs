@@ -105,7 +105,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
         {
             InitializeComponent();
             RequiredFieldsSet = false; // Default is false for this to work right.
-            StepId = 5;
+            StepId = (int)ReconcileWizardStepIds.ReconcileConfirm;
 
             HelpAccessPointId= "HAP_ST_RECONCILE_WIZ_CONFIRM_INTL";
             StepName = ReconcileConfirmResource.STEPNAME;
@@ -129,7 +129,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
         {
             get
             {
-                return 5;
+                return (int)ReconcileWizardStepIds.ReconcileConfirm;
             }
         }
 
@@ -808,7 +808,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                 case TAX_FORM:
                     int iSelectedIndex = 0;
                     string sXml = ReconcileWizardController.GetState(
-                        0,
+                        (int)ReconcileWizardStepIds.ReconcileTaxAgencySelection,
                         TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyId);
 
                     if (string.IsNullOrEmpty(sXml))
@@ -865,7 +865,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 
                 case TAX_FORM_BC:
                     int iSelectedIndex1 = 0;
-                    string sXml1 = ReconcileWizardController.GetState(0,
+                    string sXml1 = ReconcileWizardController.GetState((int)ReconcileWizardStepIds.ReconcileTaxAgencySelection,
                                                 TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyId);
 
                     if (string.IsNullOrEmpty(sXml1))
@@ -1163,7 +1163,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
             m_TimeframeComboBoxRow3.Visible = false;
             
             string sXml = ReconcileWizardController.GetState(
-                3,
+                (int)ReconcileWizardStepIds.ReconcileAdjust,
                 TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyId);
 
             if (!string.IsNullOrEmpty(sXml))
@@ -1325,7 +1325,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
             
 
             string sXml = ReconcileWizardController.GetState(
-                4,
+                (int)ReconcileWizardStepIds.ReconcileAdjustAdditionalBalance,
                 TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyId);
 
             if (!string.IsNullOrEmpty(sXml))

@@ -14,7 +14,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
         {
             InitializeComponent();
 
-            StepId = 1;
+            StepId = (int)ReconcileWizardStepIds.ReconcileIdentify;
 
             base.HelpAccessPointId = "HAP_ST_RECONCILE_WIZ_ENTER_AMOUNTS_INTL";
             StepName = ReconcileIdentifyResource.STEPNAME;
@@ -69,7 +69,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
         {
             get
             {
-                return 1;
+                return (int)ReconcileWizardStepIds.ReconcileIdentify;
             }
         }
 

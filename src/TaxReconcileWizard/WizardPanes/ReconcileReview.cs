@@ -27,7 +27,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
         {
             this.InitializeComponent();
           
-            this.StepId = 2;
+            this.StepId = (int)ReconcileWizardStepIds.ReconcileReview;
             this.HelpAccessPointId = "HAP_ST_RECONCILE_WIZ_REVIEW_DIFFERENCES_INTL";
             this.StepName = res.ReconcileReviewResource.STEPNAME;
 			this.IsPrintable = true;

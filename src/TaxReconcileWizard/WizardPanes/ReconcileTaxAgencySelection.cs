@@ -278,7 +278,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 
         public override int StepId
         {
-            get { return 0; }
+            get { return (int)ReconcileWizardStepIds.ReconcileTaxAgencySelection; }
         }
 
         #endregion

@@ -469,8 +469,8 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 
             string strUrlPath = "file:///" + filename;
 
-            ReconcileWizardController.ExecuteCommand(2,
-                0,
+            ReconcileWizardController.ExecuteCommand(ReconcileWizardDataSourceTypes.ReconcileData,
+                ReconcileWizardDataSourceTypes.Print,
                 strUrlPath);
 
         }
@@ -510,7 +510,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
         protected string BuildTaxAgencyInfoXML()
         {
             string RetVal = ReconcileWizardController.GetData(
-                 2,
+                 (int)eLocalData.CompanyFile_TaxablePayables,
                  TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyId,
                  null);
 
@@ -741,15 +741,15 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 
             switch (reconcileOptionSelected)
             {
-                case TAX_FORM:
-                case TAX_FORM_BC:
-                case TAX_FORM_SK:
-                case TAX_FORM_MB:
-                case TAX_FORM_QC:
-                    iNumOfRows = TAX_FORM;
+                case (int)ReconcileOptions.AdjustIncome:
+                case (int)ReconcileOptions.AdjustExpense:
+                case (int)ReconcileOptions.AdjustOnReturnAmount:
+                case (int)ReconcileOptions.AdjustOnReturnFull:
+                case (int)ReconcileOptions.ApologyLetter:
+                    iNumOfRows = 1;
                     break;
 
-                case TAX_FORM_ON:
+                case (int)ReconcileOptions.EnterPreviousReturns:
                     string[] statstrs = taxOwingDisplayControl.GetStrings();
                     System.Double amt = 0.0;
                     System.Double.TryParse(statstrs[2], out amt);
@@ -757,7 +757,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                         System.Math.Abs(ReconcileAdjust.s_DifferencesBalance - amt) < 0.005)
 
                     {
-                        iNumOfRows = TAX_FORM_BC;
+                        iNumOfRows = 2;
                     }
                     else
                     {
@@ -805,7 +805,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
             switch (reconcileOptionSelected)
             {
 
-                case TAX_FORM:
+                case (int)ReconcileOptions.AdjustIncome:
                     int iSelectedIndex = 0;
                     string sXml = ReconcileWizardController.GetState(
                         (int)ReconcileWizardStepIds.ReconcileTaxAgencySelection,
@@ -863,7 +863,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                         isAmountPositive(m_AmountlabelRow1.Text));
                     break;
 
-                case TAX_FORM_BC:
+                case (int)ReconcileOptions.AdjustExpense:
                     int iSelectedIndex1 = 0;
                     string sXml1 = ReconcileWizardController.GetState((int)ReconcileWizardStepIds.ReconcileTaxAgencySelection,
                                                 TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyId);
@@ -918,7 +918,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                         isAmountPositive(m_AmountlabelRow1.Text));
                     break;
 
-                case TAX_FORM_SK:
+                case (int)ReconcileOptions.AdjustOnReturnAmount:
                     string pTOPDisplayReturnLine = ReconcileWizardController.GetTOPAccountName(TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyId);
                     if (String.IsNullOrEmpty(pTOPDisplayReturnLine))
                     {
@@ -930,10 +930,10 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 
                         switch (TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyType)
                         {
-                            case 1:
+                            case TAX_FORM:
                                 m_Actionlabel1Row1.Text = ReconcileConfirmResource.TOTAL_GST_HST_COLLECTABLE_1.Replace("%1", TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyName);
                                 break;
-                            case 6:
+                            case TAX_FORM_QC:
                                 m_Actionlabel1Row1.Text = ReconcileConfirmResource.TOTAL_QST_COLLECTABLE_1.Replace("%1", TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyName);;
                                 break;
                             default:
@@ -987,7 +987,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                    }
                     break;
 
-                case TAX_FORM_MB:
+                case (int)ReconcileOptions.AdjustOnReturnFull:
                     string pTOSDisplayReturnLine = ReconcileWizardController.GetTOSAccountName(TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyId);
                     if (String.IsNullOrEmpty(pTOSDisplayReturnLine))
                     {
@@ -999,10 +999,10 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                         m_FileSalesTax = 1;
                         switch (TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyType)
                         {
-                            case 1:
+                            case TAX_FORM:
                                 m_Actionlabel1Row1.Text = ReconcileConfirmResource.TOTAL_GST_HST_COLLECTABLE_1.Replace("%1", TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyName);
                                 break;
-                            case 6:
+                            case TAX_FORM_QC:
                                 m_Actionlabel1Row1.Text = ReconcileConfirmResource.TOTAL_QST_COLLECTABLE_1.Replace("%1", TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyName); ;
                                 break;
                             default:
@@ -1056,13 +1056,13 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                         isAmountPositive(m_AmountlabelRow1.Text));
                     }
                     break;
-                case TAX_FORM_QC:
+                case (int)ReconcileOptions.ApologyLetter:
                     switch (TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyType)
                     {
-                        case 1:
+                        case TAX_FORM:
                             m_Actionlabel1Row1.Text = ReconcileConfirmResource.TOTAL_GST_HST_COLLECTABLE;
                             break;
-                        case 6:
+                        case TAX_FORM_QC:
                             m_Actionlabel1Row1.Text = ReconcileConfirmResource.TOTAL_QST_COLLECTABLE;
                              break;
                         default:

@@ -391,7 +391,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
             }
             if (m_IncomeAccountList.Text == ReconcileWizardUIResource.ADD_NEW_ACCOUNT)
             {
-                AddNewAccountSelected(1, ReconcileTaxAgencySelection.IncomeAccountsList, m_IncomeAccountList);
+                AddNewAccountSelected(INCOME_ACCOUNT, ReconcileTaxAgencySelection.IncomeAccountsList, m_IncomeAccountList);
             }
         }
 
@@ -403,7 +403,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
             }
             if (m_ExpenseAccountList.Text == ReconcileWizardUIResource.ADD_NEW_ACCOUNT)
             {
-                AddNewAccountSelected(2, ReconcileTaxAgencySelection.ExpenseAccountsList, m_ExpenseAccountList);
+                AddNewAccountSelected(EXPENSE_ACCOUNT, ReconcileTaxAgencySelection.ExpenseAccountsList, m_ExpenseAccountList);
             }
         }
 

@@ -1072,7 +1072,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 
                    if (TaxReconcileWizard.CurrentSKU == "ATOM") 
                    {
-                       this.m_AccountTypeRow1 = 3;
+                       this.m_AccountTypeRow1 = BANK_ACCOUNT;
                        m_ActionComboBoxRow1.Visible = true;
                        m_Actionlabel2Row1.Visible = true;
                        m_ActionComboBoxRow1.Items.Clear();
@@ -1625,7 +1625,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                     m_TimeframeLabelRow1.Visible = true;
                     m_ActionComboBoxRow1.Items.Clear();
 
-                    m_AccountTypeRow1 = 1;
+                    m_AccountTypeRow1 = INCOME_ACCOUNT;
 
                     foreach (string account in ReconcileTaxAgencySelection.IncomeAccountsList)
                     {
@@ -1655,7 +1655,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                     m_TimeframeLabelRow1.Visible = true;
                     m_ActionComboBoxRow1.Items.Clear();
 
-                    m_AccountTypeRow1 = 2;
+                    m_AccountTypeRow1 = EXPENSE_ACCOUNT;
 
                     foreach (string account in ReconcileTaxAgencySelection.ExpenseAccountsList)
                     {
@@ -1749,7 +1749,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                     m_TimeframeLabelRow2.Visible = true;
                     m_ActionComboBoxRow2.Items.Clear();
 
-                    m_AccountTypeRow2 = 1;
+                    m_AccountTypeRow2 = INCOME_ACCOUNT;
 
                     foreach (string account in ReconcileTaxAgencySelection.IncomeAccountsList)
                     {
@@ -1782,7 +1782,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                     m_TimeframeLabelRow2.Visible = true;
                     m_ActionComboBoxRow2.Items.Clear();
 
-                    m_AccountTypeRow2 = 2;
+                    m_AccountTypeRow2 = EXPENSE_ACCOUNT;
 
                     foreach (string account in ReconcileTaxAgencySelection.ExpenseAccountsList)
                     {
@@ -1981,15 +1981,15 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
         /// <param name="accountType">account type. 1 for income , 2 for expense, 3 for bank</param>
         private void AddNewAccountSelected(System.Windows.Forms.ComboBox accountComboBox, int accountType)
         {
-            if (accountType == 1)
+            if (accountType == INCOME_ACCOUNT)
             {
                 AddNewAccountSelected(accountType, ReconcileTaxAgencySelection.IncomeAccountsList, accountComboBox);
             }
-            else if (accountType == 2)
+            else if (accountType == EXPENSE_ACCOUNT)
             {
                 AddNewAccountSelected(accountType, ReconcileTaxAgencySelection.ExpenseAccountsList, accountComboBox);
             }
-            else if (accountType == 3)
+            else if (accountType == BANK_ACCOUNT)
             {
                 AddNewAccountSelected(accountType, ReconcileTaxAgencySelection.BankAccountsList, accountComboBox);
             }

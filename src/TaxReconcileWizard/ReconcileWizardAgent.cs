@@ -12,12 +12,8 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard
 
         public IntPtr LaunchUI(string strMetaData)
         {
-            IntPtr pHwnd = IntPtr.Zero;
-
             // Display QBDesktop Reconilation UI
-            pHwnd = m_controller.LaunchReconcileWizard(strMetaData);
-
-            return pHwnd;
+            return m_controller.LaunchReconcileWizard(strMetaData);
         }
 
         public void SaveAndClose()
@@ -32,12 +28,8 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard
 
         public IntPtr LaunchSuccessUI(string strMetaData)
         {
-            IntPtr pHwnd = IntPtr.Zero;
-
             // Display QBDesktop Reconilation UI
-            pHwnd = m_controller.LaunchReconcileSuccessForm(strMetaData);
-
-            return pHwnd;
+            return m_controller.LaunchReconcileSuccessForm(strMetaData);
         }
 
         public static ReconcileWizardAgent GetInstance()

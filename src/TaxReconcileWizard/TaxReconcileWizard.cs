@@ -127,7 +127,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard
 		{
 			if (NavigationPanel is ModernNavPanel)
 			{
-				((ModernNavPanel)(NavigationPanel as ModernNavPanel)).HostWizardModified(CurrentStep as TRWStepPanel, null);
+				(NavigationPanel as ModernNavPanel).HostWizardModified(CurrentStep as TRWStepPanel, null);
 			}
 		}
 

@@ -288,7 +288,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                     {
                         numberTextControl = new TextBox();
                         numberTextControl.Name = "Line" + j + "Period" + i + "Text";
-                        numberTextControl.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right));
+                        numberTextControl.Anchor = AnchorStyles.Top | AnchorStyles.Right;
                         numberTextControl.Location = new System.Drawing.Point(0, 0);
                         numberTextControl.Size = new System.Drawing.Size(120, 16);
                         numberTextControl.TabIndex = tabIndex++;

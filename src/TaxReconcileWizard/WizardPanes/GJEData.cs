@@ -121,7 +121,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
 
         private static int GetTaxAgencyType()
         {
-            int nTaxAgencyType = (int)TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyType;
+            int nTaxAgencyType = TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyType;
 
             if (nTaxAgencyType == 0)
             {

@@ -183,37 +183,31 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
             stepInfo.AppendChild(root);
             XmlElement elem;
             XmlText elemValue;
-            XmlElement elem1;
-            XmlText elemValue1;
-            XmlElement elem3;
-            XmlText elemValue3;
-            XmlElement elem4;
-            XmlText elemValue4;
             if (m_choiceRadio1.Checked)
             {
                 if (choiceRadio3.Checked)
                 {
-                    elem1 = stepInfo.CreateElement("", "OptionSelected", "");
-                    elemValue1 = stepInfo.CreateTextNode("1");
-                    elem1.AppendChild(elemValue1);
-                    root.AppendChild(elem1);
+                    elem = stepInfo.CreateElement("", "OptionSelected", "");
+                    elemValue = stepInfo.CreateTextNode("1");
+                    elem.AppendChild(elemValue);
+                    root.AppendChild(elem);
 
-                    elem1 = stepInfo.CreateElement("", "AccountSelected", "");
-                    elemValue1 = stepInfo.CreateTextNode(m_IncomeAccountList.SelectedIndex.ToString());
-                    elem1.AppendChild(elemValue1);
-                    root.AppendChild(elem1);
+                    elem = stepInfo.CreateElement("", "AccountSelected", "");
+                    elemValue = stepInfo.CreateTextNode(m_IncomeAccountList.SelectedIndex.ToString());
+                    elem.AppendChild(elemValue);
+                    root.AppendChild(elem);
                 }
                 else if (choiceRadio4.Checked) 
                 {
-                    elem3 = stepInfo.CreateElement("", "OptionSelected", "");
-                    elemValue3 = stepInfo.CreateTextNode("2");
-                    elem3.AppendChild(elemValue3);
-                    root.AppendChild(elem3);
+                    elem = stepInfo.CreateElement("", "OptionSelected", "");
+                    elemValue = stepInfo.CreateTextNode("2");
+                    elem.AppendChild(elemValue);
+                    root.AppendChild(elem);
 
-                    elem3 = stepInfo.CreateElement("", "AccountSelected", "");
-                    elemValue3 = stepInfo.CreateTextNode(m_ExpenseAccountList.SelectedIndex.ToString());
-                    elem3.AppendChild(elemValue3);
-                    root.AppendChild(elem3);
+                    elem = stepInfo.CreateElement("", "AccountSelected", "");
+                    elemValue = stepInfo.CreateTextNode(m_ExpenseAccountList.SelectedIndex.ToString());
+                    elem.AppendChild(elemValue);
+                    root.AppendChild(elem);
                 }
             }
             else if (m_choiceRadio2.Checked)
@@ -227,10 +221,10 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                 }
                 else if (choiceRadio6.Checked)
                 {
-                    elem4 = stepInfo.CreateElement("", "OptionSelected", "");
-                    elemValue4 = stepInfo.CreateTextNode("4");
-                    elem4.AppendChild(elemValue4);
-                    root.AppendChild(elem4);
+                    elem = stepInfo.CreateElement("", "OptionSelected", "");
+                    elemValue = stepInfo.CreateTextNode("4");
+                    elem.AppendChild(elemValue);
+                    root.AppendChild(elem);
                 }
             }
 

@@ -1352,12 +1352,12 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                             int.TryParse(nodeList[0].InnerText, out iSelectedIndex);
                             lblActionLabel1.Text = ReconcileConfirmResource.NOT_A_SALESTAX_LABEL;
                             lblTextBoxActionBox2.Text = ReconcileConfirmResource.MOVE_TO.Replace(
-                                "%1",ReconcileTaxAgencySelection.IncomeAccountsList[iSelectedIndex].ToString());
+                                "%1",ReconcileTaxAgencySelection.IncomeAccountsList[iSelectedIndex]);
 
                             FillGJEData(
                                 m_DisplayedRowsCount - 1,
                                 ReconcileWizardController.GetTOSAccountName(TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyId),
-                                ReconcileTaxAgencySelection.IncomeAccountsList[iSelectedIndex].ToString(),
+                                ReconcileTaxAgencySelection.IncomeAccountsList[iSelectedIndex],
                                 lblAmountLabel.Text,
                                 "",
                                 "",
@@ -1384,12 +1384,12 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                             int.TryParse(nodeList[0].InnerText, out iSelectedIndex);
                             lblActionLabel1.Text = ReconcileConfirmResource.NOT_A_SALESTAX_LABEL;
                             lblTextBoxActionBox2.Text = ReconcileConfirmResource.MOVE_TO.Replace(
-                                "%1", ReconcileTaxAgencySelection.ExpenseAccountsList[iSelectedIndex].ToString());
+                                "%1", ReconcileTaxAgencySelection.ExpenseAccountsList[iSelectedIndex]);
 
                             FillGJEData(
                                 m_DisplayedRowsCount - 1,
                                 ReconcileWizardController.GetTOSAccountName(TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyId),
-                                ReconcileTaxAgencySelection.ExpenseAccountsList[iSelectedIndex].ToString(),
+                                ReconcileTaxAgencySelection.ExpenseAccountsList[iSelectedIndex],
                                 lblAmountLabel.Text,
                                 "",
                                 "",

@@ -764,8 +764,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
                 m_Inner2RadBtn2.Text = ReconcileTaxAgencySelectionResource.WRITEOFF_EXPENSE.Replace("%1", ReconcileTaxAgencySelectionResource.INCREASE);
                 m_Inner1RadBtn2.Text = ReconcileTaxAgencySelectionResource.MAKE_ADJUSTMENT_TOS.Replace("%1", ReconcileTaxAgencySelectionResource.DECREASE);
                 m_Inner1RadBtn1.Text = ReconcileTaxAgencySelectionResource.MAKE_ADJUSTMENT_TOP.Replace("%1", ReconcileTaxAgencySelectionResource.INCREASE);
-                double taxDifference = taxAmount;
-                string formatedamt = string.Format(ReconcileWizardUIResource.AMOUNT_FORMAT, -taxDifference);
+                string formatedamt = string.Format(ReconcileWizardUIResource.AMOUNT_FORMAT, -taxAmount);
                 
                 m_ReconcileOptionRadBtn4.Text = ReconcileTaxAgencySelectionResource.SEND_LETTER_NEGATIVE.Replace("%1", formatedamt);
                 m_ReconcileOptionRadBtn4Label.Text = ReconcileTaxAgencySelectionResource.SEND_LETTER_NEGATIVE_2;

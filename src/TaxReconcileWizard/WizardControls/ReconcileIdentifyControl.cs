@@ -215,24 +215,24 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                 return;
             }
 
-            Label param = null;
+            Label periodLabel = null;
 
             for (int i = 0; i < numPeriodsToDisplay; i++)
             {
-                Control z = enterNumbersTableLayoutPanel.GetControlFromPosition(i + 2, 0);
+                Control headerControl = enterNumbersTableLayoutPanel.GetControlFromPosition(i + 2, 0);
                 // Enter Date box
-                if (z == null)
+                if (headerControl == null)
                 {
-                    param = new Label();
-                    param.Font = new Font("Tahoma", 8f, FontStyle.Bold);
-                    param.BackColor = System.Drawing.Color.Transparent;
-                    param.Anchor = ((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right));
-                    param.TextAlign = ContentAlignment.TopCenter;
-                    enterNumbersTableLayoutPanel.Controls.Add(param, i + 2, 0);
+                    periodLabel = new Label();
+                    periodLabel.Font = new Font("Tahoma", 8f, FontStyle.Bold);
+                    periodLabel.BackColor = System.Drawing.Color.Transparent;
+                    periodLabel.Anchor = ((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right));
+                    periodLabel.TextAlign = ContentAlignment.TopCenter;
+                    enterNumbersTableLayoutPanel.Controls.Add(periodLabel, i + 2, 0);
                 }
-                else if (z is Label)
+                else if (headerControl is Label)
                 {
-                    param = (Label)z;
+                    periodLabel = (Label)headerControl;
                 }
 
                 // If the start of the range is a valid date and the current range element is valid, get the new date
@@ -242,13 +242,13 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                     newDate += PeriodEntries[dateRangeStart].StartDate.ToString("MMM");
                     newDate += " - ";
                     newDate += PeriodEntries[dateRangeStart].EndDate.ToString("MMM yy");
-                    param.Text = newDate;
+                    periodLabel.Text = newDate;
 
                     dateRangeStart++;
                 }
                 else
                 {
-                    param.Text = String.Empty;
+                    periodLabel.Text = String.Empty;
                 }
             }
 

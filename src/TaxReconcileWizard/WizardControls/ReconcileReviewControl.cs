@@ -506,9 +506,9 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
             }
 
             // Setup overall date range
-            int lastdateRangerangeIndex = ReconcileIdentifyControl.PeriodEntries.Count - 1;
+            int lastDateRangeIndex = ReconcileIdentifyControl.PeriodEntries.Count - 1;
             DateTime overallStartDate = ReconcileIdentifyControl.PeriodEntries[0].StartDate;
-            string overallDateRange = overallStartDate.ToString("MMM yy") + " - " + ReconcileIdentifyControl.PeriodEntries[lastdateRangerangeIndex].EndDate.ToString("MMM yy");
+            string overallDateRange = overallStartDate.ToString("MMM yy") + " - " + ReconcileIdentifyControl.PeriodEntries[lastDateRangeIndex].EndDate.ToString("MMM yy");
             m_DateRangeLabel.Text = ReconcileIdentifyResource.DATERANGE + overallDateRange;
 
             // Setup 3 panel tables' date-range

@@ -68,7 +68,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                 if (AgencyId.Count != 0 && Agency.Count != 0 && Amount.Count != 0 && Date.Count != 0
                     && FileSalesTax.Count != 0 && SendLetter.Count != 0)
                 {
-                    string agecnyId = AgencyId[0].InnerText;
+                    string agencyId = AgencyId[0].InnerText;
                     agencyName = Agency[0].InnerText;
                     taxAmount = Amount[0].InnerText;
                     string fileDate = Date[0].InnerText;
@@ -78,7 +78,7 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardControls
                     flow_switch = isSalesTaxFileCheck + isSalesTaxSendLetterCheck;
                     isSendLetter = (isSalesTaxSendLetterCheck == 0) ? false : true;
 
-                    this.taxOwingDisplayControl1.SetStrings(agecnyId, agencyName,
+                    this.taxOwingDisplayControl1.SetStrings(agencyId, agencyName,
                         ReconcileSuccessResource.AMOUNT , fileDate);
 
                     // make it blank after the value is obtained,so other tax agencies cannot access it.

@@ -240,8 +240,8 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
         {
             string[] taxInfo = taxOwingDisplayControl.GetStrings();
             
-            string sADOD = string.Format(ReconcileWizardUIResource.AMOUNT_FORMAT, ReconcileAdjust.s_DifferencesBalance);
-            m_InfoLine1_Label.Text = ReconcileAdjustAdditionalBalanceResource.RECALCULATIONOF.Replace("%1", sADOD);
+            string sDifferencesBalance = string.Format(ReconcileWizardUIResource.AMOUNT_FORMAT, ReconcileAdjust.s_DifferencesBalance);
+            m_InfoLine1_Label.Text = ReconcileAdjustAdditionalBalanceResource.RECALCULATIONOF.Replace("%1", sDifferencesBalance);
             m_InfoLine2_Label.Text = ReconcileAdjustAdditionalBalanceResource.TOCONTINUEAND.Replace("%1",taxInfo[2]);
             double amount = 0;
             double.TryParse(taxInfo[2], out amount);

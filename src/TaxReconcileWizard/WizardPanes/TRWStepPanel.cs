@@ -145,9 +145,9 @@ namespace Intuit.FenriVex.Features.TaxReconcileWizard.WizardPanes
         private void LoadAccounts(int accntType, List<string> accountsList, ComboBox accountComboBox)
         {
             string accountsListString = ReconcileWizardController.GetData(DataReaders.readAccountsList, TaxReconcileWizard.SelectedTaxAgencyDetails.taxAgencyId, null);
-            XmlDocument xxDoc = new XmlDocument();
-            xxDoc.LoadXml(accountsListString);
-            XPathNavigator xpn = xxDoc.CreateNavigator();
+            XmlDocument accountsDoc = new XmlDocument();
+            accountsDoc.LoadXml(accountsListString);
+            XPathNavigator xpn = accountsDoc.CreateNavigator();
             XPathNodeIterator xpni = xpn.Select("/AccountsList/Row");
             accountsList.Clear();
             while (xpni.MoveNext())
